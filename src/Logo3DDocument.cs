@@ -132,7 +132,7 @@ namespace TorraRa
 
         #region ドキュメント生成とコピー
 
-        public Logo3DDocument() { }
+        public Logo3DDocument() { Renderer = new Logo3DRenderer(); }
         public Logo3DDocument(Logo3DDocument doc)
             : base(doc)
         {

@@ -134,19 +134,6 @@ namespace TorraRa
 					Invalidate();
 				});
 			}
-
-			//dispose時
-			this.Disposed += (o, e) =>
-			{
-				// In the designer OnLoad returns before any GL object is made.
-				if(DesignMode) return;
-
-				GL.DeleteProgram(shaderProgram);
-
-				// -1 marks a texture that was never created.
-				if(projectionTexture >= 0) GL.DeleteTexture(projectionTexture);
-				if(depthTexture >= 0) GL.DeleteTexture(depthTexture);
-			};
 		}
 
 		/// <summary>
@@ -170,14 +157,14 @@ namespace TorraRa
 			// The fit works on the eight rotated corners of the bounding box, not on the text
 			// vertices.
 			List<Vector3> boxVs = new List<Vector3>{
-				modelRot * new Vector3(bbMin.X, bbMin.Y, bbMin.Z),
-				modelRot * new Vector3(bbMin.X, bbMin.Y, bbMax.Z),
-				modelRot * new Vector3(bbMin.X, bbMax.Y, bbMin.Z),
-				modelRot * new Vector3(bbMin.X, bbMax.Y, bbMax.Z),
-				modelRot * new Vector3(bbMax.X, bbMin.Y, bbMin.Z),
-				modelRot * new Vector3(bbMax.X, bbMin.Y, bbMax.Z),
-				modelRot * new Vector3(bbMax.X, bbMax.Y, bbMin.Z),
-				modelRot * new Vector3(bbMax.X, bbMax.Y, bbMax.Z)
+				Vector3.Transform(new Vector3(bbMin.X, bbMin.Y, bbMin.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMin.X, bbMin.Y, bbMax.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMin.X, bbMax.Y, bbMin.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMin.X, bbMax.Y, bbMax.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMax.X, bbMin.Y, bbMin.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMax.X, bbMin.Y, bbMax.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMax.X, bbMax.Y, bbMin.Z), modelRot),
+				Vector3.Transform(new Vector3(bbMax.X, bbMax.Y, bbMax.Z), modelRot)
 			};
 
 
@@ -203,21 +190,21 @@ namespace TorraRa
 			Quaternion cameraRot = view.Inverted().ExtractRotation(true);
 			// How far the box reaches toward the camera along its viewing axis; the camera must
 			// sit at least NEAR_CLIP beyond this.
-			float NearClipRoom = boxVs.Max(bp => Vector3.Dot(bp, cameraRot * new Vector3(0.0f, 0.0f, 1.0f)));
+			float NearClipRoom = boxVs.Max(bp => Vector3.Dot(bp, Vector3.Transform(new Vector3(0.0f, 0.0f, 1.0f), cameraRot)));
 
-			float yn = boxVs.Max(bp => Vector3.Dot(bp, cameraRot * ynperp));
-			float yp = boxVs.Max(bp => Vector3.Dot(bp, cameraRot * ypperp));
-			float xn = boxVs.Max(bp => Vector3.Dot(bp, cameraRot * xnperp));
-			float xp = boxVs.Max(bp => Vector3.Dot(bp, cameraRot * xpperp));
+			float yn = boxVs.Max(bp => Vector3.Dot(bp, Vector3.Transform(ynperp, cameraRot)));
+			float yp = boxVs.Max(bp => Vector3.Dot(bp, Vector3.Transform(ypperp, cameraRot)));
+			float xn = boxVs.Max(bp => Vector3.Dot(bp, Vector3.Transform(xnperp, cameraRot)));
+			float xp = boxVs.Max(bp => Vector3.Dot(bp, Vector3.Transform(xpperp, cameraRot)));
 
 			// The x and y terms centre the box between the left/right and top/bottom frustum
 			// planes; z takes the largest of three distances: the one each axis needs to fit, and
 			// the near clip past the box's reach toward the camera, so the tighter axis touches
 			// its frustum edges.
-			return cameraRot * new Vector3(
+			return Vector3.Transform(new Vector3(
 				0.5f * (xp - xn) / sinhy,
 				0.5f * (yp - yn) / sinhx,
-				COMathUtils.Max(new float[]{0.5f * (xn + xp) / coshy, 0.5f * (yp + yn) / coshx, NearClipRoom + NEAR_CLIP}));
+				COMathUtils.Max(new float[]{0.5f * (xn + xp) / coshy, 0.5f * (yp + yn) / coshx, NearClipRoom + NEAR_CLIP})), cameraRot);
 		}
 
 		/// <summary>
@@ -265,9 +252,9 @@ namespace TorraRa
 			render();//描画
 
 			//描かれた画像の取得
-			Bitmap image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
+			Bitmap image = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			BitmapData pixels = image.LockBits(
-				new Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+				new Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			// render ends with SwapBuffers, so the finished frame is in the front buffer.
 			// Format32bppArgb is stored as B, G, R, A bytes, matching Bgra.
 			GL.ReadBuffer(ReadBufferMode.Front);
@@ -354,11 +341,12 @@ namespace TorraRa
 			//その他の設定
 			GL.Enable(EnableCap.DepthTest);
 			GL.Enable(EnableCap.Blend);
-			GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+			GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 
 			modifyBackgroundColor();
 			modifyView();
 			modifyModelRotation();
+			modifySize();
 
 			// Unit 0 holds the shadow map and unit 1 the projected image; the ShadowMap and
 			// ProjectionTex uniforms in render must keep these numbers.
@@ -377,7 +365,7 @@ namespace TorraRa
 			// Sampling returns the result of comparing against the stored depth rather than the
 			// depth itself.
 			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureCompareMode, (int)TextureCompareMode.CompareRToTexture);
-			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureCompareFunc, (int)TextureCompareFunc.Lequal);
+			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureCompareFunc, (int)DepthFunction.Lequal);
 			setUniform("ShadowMapWidth", SHADOW_MAP_WIDTH);
 			setUniform("ShadowMapHeight", SHADOW_MAP_HEIGHT);
 
@@ -433,7 +421,7 @@ namespace TorraRa
 			//ライト
 			Action<int, Logo3DLight, bool> setLight = (index, light, valid) =>
 			{
-				Vector4 lightPos = view * light.Get3DSpacePosition();
+				Vector4 lightPos = Vector4.Transform(light.Get3DSpacePosition(), view);
 				setUniform(string.Format("Lights[{0}].Position", index), ref lightPos);
 
 				Vector3 lightIntensity = light.GetIntensityVector();
@@ -451,9 +439,9 @@ namespace TorraRa
 			Vector3 ka = MainForm.Document.TextEntity.TextSetting.Material.GetAmbientVector();
 			Vector3 kd = MainForm.Document.TextEntity.TextSetting.Material.GetDiffuseVector();
 			Vector3 ks = MainForm.Document.TextEntity.TextSetting.Material.GetSpecularVector();
-			setUniform("Kd", ref ka);
-			setUniform("Ks", ref kd);
-			setUniform("Ka", ref ks);
+			setUniform("Ka", ref ka);
+			setUniform("Kd", ref kd);
+			setUniform("Ks", ref ks);
 			setUniform("Shininess", MainForm.Document.TextEntity.TextSetting.Material.Shininess);
 
 			//テキスト面全体の透過度
@@ -652,7 +640,7 @@ namespace TorraRa
 			{
 				// Copied so flipping leaves the document's image untouched; the flip puts rows in
 				// GL's bottom-first order.
-				Bitmap im = new Bitmap(MainForm.Document.TextEntity.TextSetting.Material.TextureImage);
+				Bitmap im = (Bitmap)MainForm.Document.TextEntity.TextSetting.Material.TextureImage.Clone();
 				im.RotateFlip(RotateFlipType.Rotate180FlipX);
 				// Unit 1 must be active before binding so the shadow map on unit 0 stays bound.
 				GL.ActiveTexture(TextureUnit.Texture1);
@@ -664,7 +652,7 @@ namespace TorraRa
 				GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)TextureWrapMode.Repeat);
 				GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)TextureWrapMode.Repeat);
 				BitmapData data = im.LockBits(
-					new Rectangle(0, 0, im.Width, im.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+					new Rectangle(0, 0, im.Width, im.Height), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 				GL.TexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.Rgba, im.Width, im.Height, 0,
 					OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, data.Scan0);
 				im.UnlockBits(data);
@@ -814,6 +802,19 @@ namespace TorraRa
 		protected override void Dispose(bool disposing)
 		{
 			if(disposing && (components != null)) components.Dispose();
+
+			//dispose時
+			// GL objects are deleted while the context still exists, since base.Dispose destroys
+			// it. In the designer OnLoad returns before any GL object is made.
+			if(disposing && isGlInit)
+			{
+				MakeCurrent();
+				GL.DeleteProgram(shaderProgram);
+
+				// -1 marks a texture that was never created.
+				if(projectionTexture >= 0) GL.DeleteTexture(projectionTexture);
+				if(depthTexture >= 0) GL.DeleteTexture(depthTexture);
+			}
 
 			base.Dispose(disposing);
 		}

@@ -35,6 +35,8 @@ namespace TorraRa
         /// degrees.
         /// </summary>
         public static readonly float INIT_MODEL_ROTATE_Y = (float)Math.PI * 0.2f;                   // Y方向の回転
+        public static readonly float MIN_MODEL_ROTATE_X = -(float)Math.PI * 0.5f;                  // X方向の回転の下限
+        public static readonly float MAX_MODEL_ROTATE_X = (float)Math.PI * 0.5f;                   // X方向の回転の上限
         public static readonly bool INIT_USE_BEVEL = false;                 // ベベルを使用するかどうか
         public static readonly eBevelType INIT_BEVEL_TYPE = eBevelType.Liner;   // ベベルの種類
         public static readonly int INIT_BEVEL_DISTANCE = 15;                // 文字前面とベベルの切り替わりまでの距離

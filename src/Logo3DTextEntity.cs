@@ -26,13 +26,14 @@ namespace TorraRa
         public static readonly string INIT_TEXT = "Cool Logo";
         public static readonly float INIT_CHAR_SPACING = 0f;
         public static readonly float INIT_ROW_SPACING = 0f;
+        public static readonly bool INIT_IS_VERTICAL = false;
         public static readonly float DEPTH_RATIO = 0.005f;
         public Logo3DTextSetting TextSetting { get; set; } = new Logo3DTextSetting();
         public string Text { get; set; } = INIT_TEXT;
         public float CharacterSpacingOffset { get; set; } = INIT_CHAR_SPACING;
         public float RowSpacingOffset { get; set; } = INIT_ROW_SPACING;
         public HorizontalAlignmentType HorizontalAlignment { get; set; } = HorizontalAlignmentType.Center;
-        public bool IsVertical { get; set; } = false;
+        public bool IsVertical { get; set; } = INIT_IS_VERTICAL;
 
         public enum HorizontalAlignmentType
         {
@@ -940,9 +941,9 @@ namespace TorraRa
             int verticeBuffer = buffers[0];
             int normalBuffer = buffers[1];
             GL.BindBuffer(BufferTarget.ArrayBuffer, verticeBuffer);
-            GL.BufferData(BufferTarget.ArrayBuffer, verticeArray.Length * Marshal.SizeOf(default(OpenTK.Vector3)), verticeArray, BufferUsageHint.StaticDraw);
+            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(verticeArray.Length * Marshal.SizeOf(default(OpenTK.Vector3))), verticeArray, BufferUsageHint.StaticDraw);
             GL.BindBuffer(BufferTarget.ArrayBuffer, normalBuffer);
-            GL.BufferData(BufferTarget.ArrayBuffer, normals.Count * Marshal.SizeOf(default(OpenTK.Vector3)), normals.ToArray(), BufferUsageHint.StaticDraw);
+            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(normals.Count * Marshal.SizeOf(default(OpenTK.Vector3))), normals.ToArray(), BufferUsageHint.StaticDraw);
             GL.GenVertexArrays(1, out vaoHandle);
             GL.BindVertexArray(vaoHandle);
             GL.EnableVertexAttribArray(0);

@@ -10,6 +10,8 @@ namespace TorraRa
     public class Logo3DTextSetting : IXMLSerializable
     {
         public static readonly string INIT_FONTFAMILY = "メイリオ";
+        public static readonly bool INIT_FONT_BOLD = false;
+        public static readonly bool INIT_FONT_ITALIC = false;
 
         [Category("外観")]
         [DisplayName("フォントファミリ")]
@@ -19,12 +21,12 @@ namespace TorraRa
         [Category("外観")]
         [DisplayName("太字")]
         [Description("ロゴを太字で描画します。")]
-        public bool FontBold { get; set; } = false;
+        public bool FontBold { get; set; } = INIT_FONT_BOLD;
 
         [Category("外観")]
         [DisplayName("斜体")]
         [Description("ロゴを斜体で描画します。")]
-        public bool FontItalic { get; set; } = false;
+        public bool FontItalic { get; set; } = INIT_FONT_ITALIC;
 
         [Category("マテリアル")]
         [DisplayName("材質")]

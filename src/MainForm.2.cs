@@ -12,8 +12,6 @@ using OpenTK;
 using System.IO;
 using System.Globalization;
 using Microsoft.Win32;
-using DalvaNo.COContainer;
-using CommandBasedFramework;
 using System.Diagnostics;
 using DalvaNo;
 using System.Drawing.Drawing2D;
@@ -34,6 +32,17 @@ namespace TorraRa
         /// </summary>
         protected List<String> mostRecentlyUsedFiles = new List<String>();
 
+        //各設定間で共有する関数と保存値
+        internal Action updatePropertyControls = null, setTextBoxFont = null, setAlignRadioButtons = null, setBevelTypeRadioButtons = null;
+        PointF savedLight0Pos, savedLight1Pos, savedLight2Pos, savedLight3Pos, savedTextureTranslation, savedShadowDirectionPos;
+        Boolean savedLight0IsBack, savedLight1IsBack, savedLight2IsBack, savedLight3IsBack;
+        Single savedTextureRotateDegree, savedModelRotX, savedModelRotY;
+        Action hideCursor, showCursor, setFontComboBox, bevelTypeRadioButtonChanged;
+        Action<String, Boolean> loadTextureFile = null;
+        Logo3DGLControl glControl;
+        float ratioX, ratioY;
+        Point? ptTransXY = null, ptTransZ = null;
+
         #endregion //フィールド
 
         #region メソッド
@@ -51,30 +60,23 @@ namespace TorraRa
             ((DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer).ColorTable.QuickAccessToolbar.QatCustomizeMenuLabelText = Color.Black;
             ((DevComponents.DotNetBar.Rendering.Office2007Renderer)DevComponents.DotNetBar.Rendering.GlobalManager.Renderer).ColorTable.Gallery.GroupLabelText = Color.Black;
 
-            //各設定間で共有する関数と保存値
-            Action updatePropertyControls = null, setTextBoxFont = null, setAlignRadioButtons = null, setBevelTypeRadioButtons = null;
-            PointF savedLight0Pos, savedLight1Pos, savedLight2Pos, savedLight3Pos, savedTextureTranslation, savedShadowDirectionPos;
-            Boolean savedLight0IsBack, savedLight1IsBack, savedLight2IsBack, savedLight3IsBack;
-            Int32 savedTextureRotateDegree;
-
             //フォームの初期化
             {
                 // The Form property is set before CreateNewDocument, which then creates the
                 // Document used by the initialisers below.
-                this.Form = this;
+                MainForm.Form = this;
 
                 //DocumentDataの作成
                 this.CreateNewDocument();
 
                 //DPI比率の取得
-                float ratioX, ratioY;
                 // These defaults of 1 apply if GetDPIRatio leaves the outputs unchanged. The
-                // ratios are not used further in this constructor.
+                // ratios scale the GL view's designed size below.
                 ratioX = ratioY = 1f;
                 GetDPIRatio(this, out ratioX, out ratioY);
 
                 //オープンGL描画Windows Formの作成
-                Logo3DGLControl glControl = new Logo3DGLControl();
+                glControl = new Logo3DGLControl();
                 {
                     //viewPanelにglControlを追加
                     this.viewPanel.Controls.Add(glControl);
@@ -83,6 +85,7 @@ namespace TorraRa
                     glControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     glControl.BackColor = Color.Black;
                     glControl.Location = new Point(2, 2);
+                    glControl.Size = new Size((int)((float)680 * ratioX), (int)((float)497 * ratioY));
 
                     // VSync is off so that SwapBuffers, which the overlay copy relies on, does not
                     // wait for a vertical blank.
@@ -90,8 +93,6 @@ namespace TorraRa
                 }
 
                 //ウォーターマーク用のフォーム作成
-                Form freeForm = null;
-                String freeText = null;
                 {
                     // This borderless, near-transparent owned window sits over the GL preview to
                     // show the watermark. Because Owner is this form, it stays above the main form
@@ -110,7 +111,7 @@ namespace TorraRa
                     freeText = new StringBuilder().Insert(0, " 体験版", 1000).ToString();
 
                     //ウォーターマークを描画する
-                    freeForm.Paint += (sender, e) => DrawString(e.Graphics, freeText);
+                    freeForm.Paint += GLControl_FreeCoPaint;
 
                     //ウィンドウの移動に合わせて、配置を更新する
                     this.LocationChanged += (sender, e) => FormUtils.SetWindowPos(freeForm, IntPtr.Zero, viewPanel.PointToScreen(glControl.Location), glControl.Size);
@@ -133,8 +134,7 @@ namespace TorraRa
                 }
 
                 //マウスカーソルを表示非表示にする関数
-                Action
-                    hideCursor = () =>
+                hideCursor = () =>
                     {
                         // A 1×1 bitmap made fully transparent becomes the cursor, which hides the
                         // pointer while a view drag is in progress.
@@ -145,18 +145,16 @@ namespace TorraRa
                         bitmap.MakeTransparent();
                         var newMouse = new System.Windows.Forms.Cursor(System.Drawing.Icon.FromHandle(bitmap.GetHicon()).Handle);
                         this.Cursor = newMouse;
-                    },
-                    showCursor = () => this.Cursor = Cursors.Default;
+                    };
+                showCursor = () => this.Cursor = Cursors.Default;
 
-                int screenWidth = Screen.PrimaryScreen.Bounds.Width, screenHeight = Screen.PrimaryScreen.Bounds.Height;
+                screenWidth = Screen.PrimaryScreen.Bounds.Width; screenHeight = Screen.PrimaryScreen.Bounds.Height;
 
                 //回転
                 {
                     //ボタンを押した時
-                    Point? ptRot = null;
-                    int
-                        savedModelRotX = Document != null ? Document.TextEntity.TextSetting.Geometry.RotationX : Logo3DGeometry.INIT_MODEL_ROTATE_X,
-                        savedModelRotY = Document != null ? Document.TextEntity.TextSetting.Geometry.RotationY : Logo3DGeometry.INIT_MODEL_ROTATE_Y;
+                    savedModelRotX = Document != null ? Document.TextEntity.TextSetting.Geometry.RotationX : Logo3DGeometry.INIT_MODEL_ROTATE_X;
+                    savedModelRotY = Document != null ? Document.TextEntity.TextSetting.Geometry.RotationY : Logo3DGeometry.INIT_MODEL_ROTATE_Y;
 
                     rotateButton.MouseDown += (sender, e) =>
                     {
@@ -175,31 +173,31 @@ namespace TorraRa
                         if (Document == null || ControlBlock || ptRot == null)
                             return;
 
-                        // A horizontal drag across the full primary screen width adds 360 degrees
-                        // of Y rotation, and a full-height vertical drag adds 180 degrees of X
+                        // Angles are in radians. A horizontal drag across the full primary screen
+                        // width adds 2π of Y rotation, and a full-height vertical drag adds π of X
                         // rotation. On a 1920×1080 screen, a 96-pixel horizontal drag gives
-                        // (int)(96 × 0.1875) = 18 degrees.
+                        // 96 × 2π / 1920 = 0.1π (18 degrees).
                         float
-                            ratioRotY = 360f / screenWidth,
-                            ratioRotX = 180f / screenHeight;
+                            ratioRotY = (float)Math.PI * 2f / screenWidth,
+                            ratioRotX = (float)Math.PI / screenHeight;
                         // Offsets are measured from the press point and added to the angles saved
                         // at MouseDown, not to the current angles. Repeated MouseMove events
                         // therefore do not accumulate error.
-                        int
-                            offsetRotY = (int)((e.X - ptRot.Value.X) * ratioRotY),
-                            offsetRotX = (int)((e.Y - ptRot.Value.Y) * ratioRotX);
+                        float
+                            offsetRotY = (e.X - ptRot.Value.X) * ratioRotY,
+                            offsetRotX = (e.Y - ptRot.Value.Y) * ratioRotX;
 
                         // X rotation is clamped to the geometry's MIN/MAX range. Y rotation is
-                        // only wrapped with %, so a negative sum keeps its sign: -30 % 360 = -30.
-                        int updateModelRotX = Math.Min(Math.Max(savedModelRotX + offsetRotX, Logo3DGeometry.MIN_MODEL_ROTATE_X), Logo3DGeometry.MAX_MODEL_ROTATE_X);
-                        int updateModelRotY = (savedModelRotY + offsetRotY) % 360;
+                        // only wrapped with %, so a negative sum keeps its sign: -0.1π % 2π = -0.1π.
+                        float updateModelRotX = Math.Min(Math.Max(savedModelRotX + offsetRotX, Logo3DGeometry.MIN_MODEL_ROTATE_X), Logo3DGeometry.MAX_MODEL_ROTATE_X);
+                        float updateModelRotY = (savedModelRotY + offsetRotY) % ((float)Math.PI * 2f);
 
                         //回転角度を反映する
                         Document.ModifyParameter(
-                            () => new int[] { Document.TextEntity.TextSetting.Geometry.RotationX, Document.TextEntity.TextSetting.Geometry.RotationY },
+                            () => new float[] { Document.TextEntity.TextSetting.Geometry.RotationX, Document.TextEntity.TextSetting.Geometry.RotationY },
                             val =>
                             {
-                                int[] values = (int[])val;
+                                float[] values = (float[])val;
                                 // ControlBlock is raised while the document is written so that
                                 // handlers fired by the change do not record a second command.
                                 ControlBlock = true;
@@ -207,8 +205,8 @@ namespace TorraRa
                                 Document.TextEntity.TextSetting.Geometry.RotationY = values[1];
                                 ControlBlock = false;
                             },
-                            new int[] { updateModelRotX, updateModelRotY },
-                            Logo3DGLControl.UpdateGLParam.RotateModel);
+                            new float[] { updateModelRotX, updateModelRotY },
+                            Logo3DGLControl.UpdateGLParam.ModelRotation);
                     };
                     rotateButton.MouseUp += (sender, e) =>
                     {
@@ -224,12 +222,11 @@ namespace TorraRa
 
                 // The pan and zoom handlers share one saved camera position. Each MouseDown
                 // refreshes it before its drag begins.
-                Vector3 savedCameraPos = (Document != null ? Document.CameraPosition : Logo3DDocument.INIT_CAMERA_POSITION);
+                savedCameraPos = (Document != null ? Document.CameraPosition : Logo3DDocument.INIT_CAMERA_POSITION);
 
                 //並進移動
                 {
                     //ボタンを押した時
-                    Point? ptTransXY = null;
 
                     translateButton.MouseDown += (sender, e) =>
                     {
@@ -253,7 +250,7 @@ namespace TorraRa
                         // the model follows the mouse. Y is added because screen Y grows downward.
                         updateCameraPos.X = savedCameraPos.X - offsetTransX / 100f;
                         updateCameraPos.Y = savedCameraPos.Y + offsetTransY / 100f;
-                        Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, updateCameraPos, Logo3DGLControl.UpdateGLParam.CameraPosition);
+                        Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, updateCameraPos, Logo3DGLControl.UpdateGLParam.View);
                     };
                     translateButton.MouseUp += (sender, e) =>
                     {
@@ -267,7 +264,6 @@ namespace TorraRa
                 //ズーム
                 {
                     //ボタンを押した時
-                    Point? ptTransZ = null;
                     zoomButton.MouseDown += (sender, e) =>
                     {
                         if (Document == null || ControlBlock || ptTransZ != null)
@@ -288,7 +284,7 @@ namespace TorraRa
                         // Only Z changes while zooming. Dragging down 50 pixels moves the camera
                         // 0.5 units along +Z from where it stood at MouseDown.
                         updateCameraPos.Z = savedCameraPos.Z + offsetTransZ / 100f;
-                        Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, updateCameraPos, Logo3DGLControl.UpdateGLParam.CameraPosition);
+                        Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, updateCameraPos, Logo3DGLControl.UpdateGLParam.View);
                     };
                     zoomButton.MouseUp += (sender, e) =>
                     {
@@ -328,13 +324,13 @@ namespace TorraRa
                             ControlBlock = true;
                             var values = (object[])val;
                             // Every value is cast back from object, so each INIT constant must box
-                            // to exactly the type cast here (Vector3, int, PointF, float).
+                            // to exactly the type cast here (Vector3, float, PointF).
                             // Otherwise the undo or redo throws.
                             Document.CameraPosition = (OpenTK.Vector3)values[0];
-                            Document.TextEntity.TextSetting.Geometry.RotationX = (int)values[1];
-                            Document.TextEntity.TextSetting.Geometry.RotationY = (int)values[2];
+                            Document.TextEntity.TextSetting.Geometry.RotationX = (float)values[1];
+                            Document.TextEntity.TextSetting.Geometry.RotationY = (float)values[2];
                             Document.TextEntity.TextSetting.Material.TextureTranslation = (PointF)values[3];
-                            Document.TextEntity.TextSetting.Material.TextureRotationDegree = (int)values[4];
+                            Document.TextEntity.TextSetting.Material.TextureRotationDegree = (float)values[4];
                             Document.TextEntity.TextSetting.Material.TextureScaling = (float)values[5];
                             Document.TextEntity.TextSetting.Material.Light0.Position = (PointF)values[6];
                             Document.TextEntity.TextSetting.Material.Light1.Position = (PointF)values[7];
@@ -346,7 +342,7 @@ namespace TorraRa
                             Logo3DDocument.INIT_CAMERA_POSITION, Logo3DGeometry.INIT_MODEL_ROTATE_X, Logo3DGeometry.INIT_MODEL_ROTATE_Y,
                             Logo3DMaterial.INIT_TEXTURE_TRANSLATION, Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE, Logo3DMaterial.INIT_TEXTURE_SCALING,
                             Logo3DMaterial.INIT_LIGHT0_POSITION, Logo3DMaterial.INIT_LIGHT1_POSITION, Logo3DMaterial.INIT_LIGHT2_POSITION, Logo3DMaterial.INIT_LIGHT3_POSITION  },
-                        Logo3DGLControl.UpdateGLParam.CameraPosition | Logo3DGLControl.UpdateGLParam.RotateModel | Logo3DGLControl.UpdateGLParam.TextureProjection);
+                        Logo3DGLControl.UpdateGLParam.View | Logo3DGLControl.UpdateGLParam.ModelRotation | Logo3DGLControl.UpdateGLParam.TextureProjection);
                 };
 
                 //全体表示
@@ -372,7 +368,7 @@ namespace TorraRa
                     WindowsAPI.ReleaseDC(glControl.Handle, draw_handle);
 
 
-                    Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, Logo3DDocument.INIT_CAMERA_POSITION, Logo3DGLControl.UpdateGLParam.CameraPosition);
+                    Document.ModifyParameter(() => Document.CameraPosition, val => Document.CameraPosition = (Vector3)val, glControl.GetCameraPosInFittingView(), Logo3DGLControl.UpdateGLParam.View);
                 };
                 // Each control is seeded from the document if there is one, or else from the INIT
                 // constant, before its handler is attached. The seeding itself therefore records
@@ -524,7 +520,6 @@ namespace TorraRa
                 };
 
                 //システムフォント
-                Action setFontComboBox = null;
                 {
                     // The font list is filled asynchronously after FontReadTask completes. The
                     // combo box is empty until then, and the item matching the document's family
@@ -704,9 +699,9 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            // Undo and redo values come in as a boxed double from the numeric box,
-                            // so they are unboxed as Double before narrowing to Single.
-                            characterSpacingDoubleInput.Value = (Double)(Document.TextEntity.CharacterSpacingOffset = (Single)(Double)val);
+                            // Redo values come in as a boxed double from the numeric box and undo
+                            // values as the boxed float the getter saved, so both are converted.
+                            characterSpacingDoubleInput.Value = (Double)(Document.TextEntity.CharacterSpacingOffset = Convert.ToSingle(val));
                             characterSpacingSlider.Value = (Int32)Math.Round(characterSpacingDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -728,8 +723,7 @@ namespace TorraRa
                         {
                             ControlBlock = true;
                             // Commands from the slider store a boxed float, which is unboxed
-                            // directly as Single. The double-based handlers above must keep the
-                            // double unbox.
+                            // directly as Single.
                             characterSpacingDoubleInput.Value = (Double)(Document.TextEntity.CharacterSpacingOffset = (Single)val);
                             characterSpacingSlider.Value = (Int32)Math.Round(characterSpacingDoubleInput.Value * 100);
                             ControlBlock = false;
@@ -753,7 +747,7 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            rowSpacingDoubleInput.Value = (Double)(Document.TextEntity.RowSpacingOffset = (Single)(Double)val);
+                            rowSpacingDoubleInput.Value = (Double)(Document.TextEntity.RowSpacingOffset = Convert.ToSingle(val));
                             rowSpacingSlider.Value = (Int32)Math.Round(rowSpacingDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -833,7 +827,7 @@ namespace TorraRa
                             setTextBoxFont();
                             ControlBlock = false;
                         },
-                        Logo3DTextSetting.INIT_FONT_FAMILY,
+                        Logo3DTextSetting.INIT_FONTFAMILY,
                         Logo3DGLControl.UpdateGLParam.BuildTextPath);
                     Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.FontBold,
@@ -874,9 +868,9 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            // This reset restores spacing from INIT_CHAR_SPACING through a double
-                            // unbox, so that constant must box as a double.
-                            characterSpacingDoubleInput.Value = (Double)(Document.TextEntity.CharacterSpacingOffset = (Single)(Double)val);
+                            // This reset restores spacing from the float INIT_CHAR_SPACING, so the
+                            // value is converted rather than unboxed.
+                            characterSpacingDoubleInput.Value = (Double)(Document.TextEntity.CharacterSpacingOffset = Convert.ToSingle(val));
                             characterSpacingSlider.Value = (Int32)Math.Round(characterSpacingDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -887,7 +881,7 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            rowSpacingDoubleInput.Value = (Double)(Document.TextEntity.RowSpacingOffset = (Single)(Double)val);
+                            rowSpacingDoubleInput.Value = (Double)(Document.TextEntity.RowSpacingOffset = Convert.ToSingle(val));
                             rowSpacingSlider.Value = (Int32)Math.Round(rowSpacingDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -1111,6 +1105,7 @@ namespace TorraRa
                             savedLight0Pos = (PointF)values[0];
                             savedLight0IsBack = (Boolean)values[1];
                             light0CircleArea.UV = savedLight0Pos;
+                            light0CircleArea.IsBack = savedLight0IsBack;
                             Document.TextEntity.TextSetting.Material.Light0.Position = savedLight0Pos;
                             Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = savedLight0IsBack;
                             ControlBlock = false;
@@ -1148,6 +1143,7 @@ namespace TorraRa
                             savedLight1Pos = (PointF)values[0];
                             savedLight1IsBack = (Boolean)values[1];
                             light1CircleArea.UV = savedLight1Pos;
+                            light1CircleArea.IsBack = savedLight1IsBack;
                             Document.TextEntity.TextSetting.Material.Light1.Position = savedLight1Pos;
                             Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = savedLight1IsBack;
                             ControlBlock = false;
@@ -1185,6 +1181,7 @@ namespace TorraRa
                             savedLight2Pos = (PointF)values[0];
                             savedLight2IsBack = (Boolean)values[1];
                             light2CircleArea.UV = savedLight2Pos;
+                            light2CircleArea.IsBack = savedLight2IsBack;
                             Document.TextEntity.TextSetting.Material.Light2.Position = savedLight2Pos;
                             Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = savedLight2IsBack;
                             ControlBlock = false;
@@ -1223,6 +1220,7 @@ namespace TorraRa
                             savedLight3Pos = (PointF)values[0];
                             savedLight3IsBack = (Boolean)values[1];
                             light3CircleArea.UV = savedLight3Pos;
+                            light3CircleArea.IsBack = savedLight3IsBack;
                             Document.TextEntity.TextSetting.Material.Light3.Position = savedLight3Pos;
                             Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = savedLight3IsBack;
                             ControlBlock = false;
@@ -1392,7 +1390,6 @@ namespace TorraRa
                 };
 
                 //テクスチャー画像読み込み関数
-                Action<String, Boolean> loadTextureFile = null;
                 {
                     loadTextureFile = (texFilePath, isCommand) =>
                     {
@@ -1423,14 +1420,14 @@ namespace TorraRa
                                     textureInnerPanel.Invalidate();
                                 },
                                 textureBitmap,
-                                Logo3DGLControl.UpdateGLParam.BuildMaterial | Logo3DGLControl.UpdateGLParam.TextureProjection);
+                                Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
                         else
                         {
                             Document.TextEntity.TextSetting.Material.TextureImage = textureBitmap;
                             textureInnerPanel.Invalidate();
-                            // BuildMaterial and TextureProjection are both requested, because a
-                            // new image needs the material rebuilt as well as its projection.
-                            Document.UpdateAllViews(null, 1/*intensive*/, Logo3DGLControl.UpdateGLParam.BuildMaterial | Logo3DGLControl.UpdateGLParam.TextureProjection);
+                            // Texture and TextureProjection are both requested, because a
+                            // new image needs the texture uploaded as well as its projection.
+                            Document.UpdateAllViews(null, 1/*intensive*/, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
                         }
                     };
                 }
@@ -1545,7 +1542,7 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (Int32)val;
+                            savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (Single)val;
                             textureRotateCircleArea.SetUVFromDegree(savedTextureRotateDegree);
                             ControlBlock = false;
                         },
@@ -1600,7 +1597,7 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            textureScaleDoubleInput.Value = (Double)(Document.TextEntity.TextSetting.Material.TextureScaling = (Single)(Double)val);
+                            textureScaleDoubleInput.Value = (Double)(Document.TextEntity.TextSetting.Material.TextureScaling = Convert.ToSingle(val));
                             textureScaleSlider.Value = (Int32)Math.Round(textureScaleDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -1632,10 +1629,12 @@ namespace TorraRa
                 {
                     if (Document == null || ControlBlock)
                         return;
-                    // Clearing the texture sets it to null without a command, so it cannot be
-                    // undone from here.
-                    Document.TextEntity.TextSetting.Material.TextureImage = null;
-                    textureInnerPanel.Invalidate();
+                    // Clearing the texture is recorded as a command, so it can be undone.
+                    Document.ModifyParameter(
+                        () => Document.TextEntity.TextSetting.Material.TextureImage,
+                        ChangeTexture,
+                        null,
+                        Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
                 };
 
                 //「材質設定をクリアする」ボタン
@@ -1654,7 +1653,7 @@ namespace TorraRa
                     // Texture translation and rotation are reset through their saved fields, so
                     // the next drag's undo value starts from the defaults.
                     PointF updateTextureTranslation = Logo3DMaterial.INIT_TEXTURE_TRANSLATION;
-                    Int32 updateTextureRotateDegree = Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE;
+                    Single updateTextureRotateDegree = Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE;
                     Document.CommandProcessor.BeginMultiCommands();
                     Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.Material.UseLight0,
@@ -1737,12 +1736,13 @@ namespace TorraRa
                             savedLight0Pos = (PointF)values[0];
                             savedLight0IsBack = (Boolean)values[1];
                             light0CircleArea.UV = savedLight0Pos;
+                            light0CircleArea.IsBack = savedLight0IsBack;
                             Document.TextEntity.TextSetting.Material.Light0.Position = savedLight0Pos;
                             Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = savedLight0IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT0_POSITION, true },
-                        Logo3DGLControl.UpdateGLParam.BuildMaterial);
+                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT0_POSITION, false },
+                        Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight1Pos, savedLight1IsBack },
                         val =>
@@ -1752,12 +1752,13 @@ namespace TorraRa
                             savedLight1Pos = (PointF)values[0];
                             savedLight1IsBack = (Boolean)values[1];
                             light1CircleArea.UV = savedLight1Pos;
+                            light1CircleArea.IsBack = savedLight1IsBack;
                             Document.TextEntity.TextSetting.Material.Light1.Position = savedLight1Pos;
                             Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = savedLight1IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT1_POSITION, true },
-                        Logo3DGLControl.UpdateGLParam.BuildMaterial);
+                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT1_POSITION, false },
+                        Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight2Pos, savedLight2IsBack },
                         val =>
@@ -1767,12 +1768,13 @@ namespace TorraRa
                             savedLight2Pos = (PointF)values[0];
                             savedLight2IsBack = (Boolean)values[1];
                             light2CircleArea.UV = savedLight2Pos;
+                            light2CircleArea.IsBack = savedLight2IsBack;
                             Document.TextEntity.TextSetting.Material.Light2.Position = savedLight2Pos;
                             Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = savedLight2IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT2_POSITION, true },
-                        Logo3DGLControl.UpdateGLParam.BuildMaterial);
+                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT2_POSITION, false },
+                        Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight3Pos, savedLight3IsBack },
                         val =>
@@ -1782,12 +1784,13 @@ namespace TorraRa
                             savedLight3Pos = (PointF)values[0];
                             savedLight3IsBack = (Boolean)values[1];
                             light3CircleArea.UV = savedLight3Pos;
+                            light3CircleArea.IsBack = savedLight3IsBack;
                             Document.TextEntity.TextSetting.Material.Light3.Position = savedLight3Pos;
                             Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = savedLight3IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT3_POSITION, true },
-                        Logo3DGLControl.UpdateGLParam.BuildMaterial);
+                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT3_POSITION, false },
+                        Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.Material.Ambient,
                         val =>
@@ -1838,7 +1841,7 @@ namespace TorraRa
                             textureInnerPanel.Invalidate();
                         },
                         null,
-                        Logo3DGLControl.UpdateGLParam.BuildMaterial | Logo3DGLControl.UpdateGLParam.TextureProjection);
+                        Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
                     Document.ModifyParameter(
                         () => savedTextureTranslation,
                         val => { ControlBlock = true; textureTranslationSquareArea.UV = Document.TextEntity.TextSetting.Material.TextureTranslation = savedTextureTranslation = (PointF)val; ControlBlock = false; },
@@ -1846,7 +1849,7 @@ namespace TorraRa
                         Logo3DGLControl.UpdateGLParam.TextureProjection);
                     Document.ModifyParameter(
                         () => savedTextureRotateDegree,
-                        val => { ControlBlock = true; savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (Int32)val; textureRotateCircleArea.SetUVFromDegree(savedTextureRotateDegree); ControlBlock = false; },
+                        val => { ControlBlock = true; savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (Single)val; textureRotateCircleArea.SetUVFromDegree(savedTextureRotateDegree); ControlBlock = false; },
                         updateTextureRotateDegree,
                         Logo3DGLControl.UpdateGLParam.TextureProjection);
                     Document.ModifyParameter(
@@ -1914,7 +1917,7 @@ namespace TorraRa
                     setBevelTypeRadioButtons();
                 }
                 //断面形状変更関数
-                Action bevelTypeRadioButtonChanged = () =>
+                bevelTypeRadioButtonChanged = () =>
                 {
                     // Linear is the fallback when no radio button reports Checked.
                     Logo3DGeometry.eBevelType updateBevelType = Logo3DGeometry.eBevelType.Liner;
@@ -1948,11 +1951,11 @@ namespace TorraRa
                         updateBevelType,
                         Logo3DGLControl.UpdateGLParam.ChangeGeometry);
                 };
-                // Checking one radio button unchecks another, so CheckedChanged fires twice. Both
-                // calls read the same checked button, so both record the same target type.
-                bevelTypeLinearRadioButton.CheckedChanged += (o, e) => { if (Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
-                bevelTypeConvexBezierRadioButton.CheckedChanged += (o, e) => { if (Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
-                bevelTypeSunkenBezierRadioButton.CheckedChanged += (o, e) => { if (Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
+                // Checking one radio button unchecks another, so CheckedChanged fires twice. Only
+                // the newly checked button records the change, giving one command per click.
+                bevelTypeLinearRadioButton.CheckedChanged += (o, e) => { if (bevelTypeLinearRadioButton.Checked && Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
+                bevelTypeConvexBezierRadioButton.CheckedChanged += (o, e) => { if (bevelTypeConvexBezierRadioButton.Checked && Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
+                bevelTypeSunkenBezierRadioButton.CheckedChanged += (o, e) => { if (bevelTypeSunkenBezierRadioButton.Checked && Document != null && !ControlBlock) bevelTypeRadioButtonChanged(); };
 
                 //斜面距離
                 bevelDistanceIntegerInput.Value = bevelDistanceSlider.Value = Document != null ? Document.TextEntity.TextSetting.Geometry.BevelDistance : Logo3DGeometry.INIT_BEVEL_DISTANCE;
@@ -2164,7 +2167,7 @@ namespace TorraRa
                         val =>
                         {
                             ControlBlock = true;
-                            smoothDegreeDoubleInput.Value = (Double)(Document.TextEntity.TextSetting.Geometry.SmoothingDegree = (Single)(Double)val);
+                            smoothDegreeDoubleInput.Value = (Double)(Document.TextEntity.TextSetting.Geometry.SmoothingDegree = Convert.ToSingle(val));
                             smoothDegreeSlider.Value = (Int32)Math.Round(smoothDegreeDoubleInput.Value * 100);
                             ControlBlock = false;
                         },
@@ -2240,15 +2243,6 @@ namespace TorraRa
                         },
                         Logo3DGeometry.INIT_BEVEL_DISTANCE);
                     Document.ModifyParameter(
-                        () => Document.TextEntity.TextSetting.Geometry.BevelDistance,
-                        val =>
-                        {
-                            ControlBlock = true;
-                            bevelDistanceSlider.Value = bevelDistanceIntegerInput.Value = Document.TextEntity.TextSetting.Geometry.BevelDistance = (Int32)val;
-                            ControlBlock = false;
-                        },
-                        Logo3DGeometry.INIT_BEVEL_DISTANCE);
-                    Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.Geometry.BevelOffset,
                         val =>
                         {
@@ -2275,15 +2269,6 @@ namespace TorraRa
                             ControlBlock = false;
                         },
                         Logo3DGeometry.INIT_BOLDNESS);
-                    Document.ModifyParameter(
-                        () => Document.TextEntity.TextSetting.Geometry.Fineness,
-                        val =>
-                        {
-                            ControlBlock = true;
-                            finenessSlider.Value = finenessIntegerInput.Value = Document.TextEntity.TextSetting.Geometry.Fineness = (Int32)val;
-                            ControlBlock = false;
-                        },
-                        Logo3DGeometry.INIT_FINENESS);
                     Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.Geometry.Fineness,
                         val =>
@@ -2567,19 +2552,19 @@ namespace TorraRa
                 savedLight0Pos = Document.TextEntity.TextSetting.Material.Light0.Position;
                 savedLight0IsBack = Document.TextEntity.TextSetting.Material.Light0.IsBackPosition;
                 light0CircleArea.UV = savedLight0Pos;
-                Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = savedLight0IsBack;
+                light0CircleArea.IsBack = savedLight0IsBack;
                 savedLight1Pos = Document.TextEntity.TextSetting.Material.Light1.Position;
                 savedLight1IsBack = Document.TextEntity.TextSetting.Material.Light1.IsBackPosition;
                 light1CircleArea.UV = savedLight1Pos;
-                Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = savedLight1IsBack;
+                light1CircleArea.IsBack = savedLight1IsBack;
                 savedLight2Pos = Document.TextEntity.TextSetting.Material.Light2.Position;
                 savedLight2IsBack = Document.TextEntity.TextSetting.Material.Light2.IsBackPosition;
                 light2CircleArea.UV = savedLight2Pos;
-                Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = savedLight2IsBack;
+                light2CircleArea.IsBack = savedLight2IsBack;
                 savedLight3Pos = Document.TextEntity.TextSetting.Material.Light3.Position;
                 savedLight3IsBack = Document.TextEntity.TextSetting.Material.Light3.IsBackPosition;
                 light3CircleArea.UV = savedLight3Pos;
-                Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = savedLight3IsBack;
+                light3CircleArea.IsBack = savedLight3IsBack;
                 ambientColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Ambient;
                 diffuseColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Diffuse;
                 specularColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Specular;

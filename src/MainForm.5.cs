@@ -1,24 +1,9 @@
 namespace TorraRa
 {
   using DalvaNo;
-  using DalvaNo.COCompressConvert;
-  using DalvaNo.COGeometory;
-  using DalvaNo.COIniLoader;
-  using DalvaNo.COLayoutWindow;
-  using DalvaNo.COLog;
-  using DalvaNo.COMonitorInfo;
-  using DalvaNo.COSplitTime;
-  using DalvaNo.COString;
-  using DalvaNo.COSystemInfo;
-  using DalvaNo.COWin32;
   using DevComponents.DotNetBar;
   using DevComponents.DotNetBar.Controls;
   using DevComponents.DotNetBar.Rendering;
-  using GLAdapter;
-  using GLogo;
-  using InControl3D;
-  using LibGetFiles;
-  using MIWin32;
   using System.Collections.Generic;
   using System.Drawing;
   using System.Drawing.Drawing2D;

@@ -8,14 +8,10 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using OpenTK;
 using OpenTK.Graphics;
-using TorraRa.FigureObject;
-using TorraRa.MathGL;
-using static TorraRa.MathGL.FigureMath;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using System.Security.Policy;
 using System.Runtime.CompilerServices;
-using TorraRa.Frame;
 using System.ComponentModel.Design.Serialization;
 
 namespace TorraRa

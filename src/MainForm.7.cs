@@ -21,22 +21,22 @@ namespace TorraRa {
             // the writes do not re-enter this handler and record more commands. This handler
             // ignores the typed text and records the initial text, font, alignment, spacing and
             // orientation values.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.Text; }, (object val) => { ControlBlock = true; textTextBox.Text = Document.TextEntity.Text = (string)val; ControlBlock = false; }, Logo3DTextEntity.INIT_TEXT, Logo3DGLControl.UpdateGLParam.BuildTextPath) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.Text; }, (object val) => { ControlBlock = true; textTextBox.Text = Document.TextEntity.Text = (string)val; ControlBlock = false; }, Logo3DTextEntity.INIT_TEXT, Logo3DGLControl.UpdateGLParam.BuildTextPath) ;
             // The font setters also call setTextBoxFont so the text box shows the restored face on
             // both apply and undo.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontFamily; }, val => {
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontFamily; }, val => {
                 ControlBlock = true;
                 fontComboBoxItem.Text = Document.TextEntity.TextSetting.FontFamily = (string)val;
                 setTextBoxFont();
                 ControlBlock = false;
             }, Logo3DTextSetting.INIT_FONTFAMILY) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontBold; }, val => {
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontBold; }, val => {
                 ControlBlock = true;
                 _ = fontBoldButtonItem.Checked = Document.TextEntity.TextSetting.FontBold = (bool)val;
                 setTextBoxFont();
                 ControlBlock = false;
             }, false) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontItalic; }, val => {
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.FontItalic; }, val => {
                 ControlBlock = true;
                 _ = fontItalicButtonItem.Checked = Document.TextEntity.TextSetting.FontItalic = (bool)val;
                 setTextBoxFont();
@@ -44,7 +44,7 @@ namespace TorraRa {
             }, false) ;
             // Alignment has no single control, so the setter syncs the radio buttons through
             // setAlignRadioButtons.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.HorizontalAlignment; }, val => {
+            Document.ModifyParameter(() => { return Document.TextEntity.HorizontalAlignment; }, val => {
                 ControlBlock = true;
                 Document.TextEntity.HorizontalAlignment = (Logo3DTextEntity.HorizontalAlignmentType)val;
                 setAlignRadioButtons();
@@ -52,11 +52,11 @@ namespace TorraRa {
             }, Logo3DTextEntity.HorizontalAlignmentType.Left) ;
             // The slider holds hundredths of the numeric input as an int, e.g. an offset of 0.25
             // gives slider position 25 and -0.127 rounds to -13.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.CharacterSpacingOffset; }, (object val) => { ControlBlock = true; characterSpacingDoubleInput.Value = (double)(Document.TextEntity.CharacterSpacingOffset = (float)val); characterSpacingSlider.Value = (int)Math.Round(characterSpacingDoubleInput.Value * 100.0); ControlBlock = false; }, Logo3DTextEntity.INIT_CHAR_SPACING) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.RowSpacingOffset; }, (object val) => { ControlBlock = true; rowSpacingDoubleInput.Value = (double)(Document.TextEntity.RowSpacingOffset = (float)val); rowSpacingSlider.Value = (int)Math.Round(rowSpacingDoubleInput.Value * 100.0); ControlBlock = false; }, Logo3DTextEntity.INIT_ROW_SPACING) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.CharacterSpacingOffset; }, (object val) => { ControlBlock = true; characterSpacingDoubleInput.Value = (double)(Document.TextEntity.CharacterSpacingOffset = (float)val); characterSpacingSlider.Value = (int)Math.Round(characterSpacingDoubleInput.Value * 100.0); ControlBlock = false; }, Logo3DTextEntity.INIT_CHAR_SPACING) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.RowSpacingOffset; }, (object val) => { ControlBlock = true; rowSpacingDoubleInput.Value = (double)(Document.TextEntity.RowSpacingOffset = (float)val); rowSpacingSlider.Value = (int)Math.Round(rowSpacingDoubleInput.Value * 100.0); ControlBlock = false; }, Logo3DTextEntity.INIT_ROW_SPACING) ;
             // Only text and orientation changes pass BuildTextPath, because they change the glyph
             // outlines.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.IsVertical; }, (object val) => { ControlBlock = true; verticalSwitchButton.Value = Document.TextEntity.IsVertical = (bool)val; ControlBlock = false; }, false, Logo3DGLControl.UpdateGLParam.BuildTextPath) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.IsVertical; }, (object val) => { ControlBlock = true; verticalSwitchButton.Value = Document.TextEntity.IsVertical = (bool)val; ControlBlock = false; }, false, Logo3DGLControl.UpdateGLParam.BuildTextPath) ;
             Document.CommandProcessor.EndMultiCommands() ;
         }
         private void presetMaterialButton_Click (object sender, EventArgs e) {
@@ -86,7 +86,7 @@ namespace TorraRa {
                 Document.TextEntity.TextSetting.Material = savedMaterial;
                 // The setter reapplies the saved texture fields on every apply and undo, so both
                 // the preset and the restored material keep the current texture placement.
-                _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material; }, (object val) => {
+                Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material; }, (object val) => {
                     Document.TextEntity.TextSetting.Material = (Logo3DMaterial)val;
                     Document.TextEntity.TextSetting.Material.TextureImage = savedMaterial.TextureImage;
                     Document.TextEntity.TextSetting.Material.TextureTranslation = savedMaterial.TextureTranslation;
@@ -155,8 +155,8 @@ namespace TorraRa {
             Document.CommandProcessor.BeginMultiCommands() ;
             // The setter also writes the canvas UV, so undo moves the marker back as well as the
             // light.
-            _ = Document.ModifyParameter(() => { return this.savedLight0Pos; }, val => { Document.TextEntity.TextSetting.Material.Light0.Position = this.savedLight0Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light0.Position) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight0IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = this.savedLight0IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light0.IsBackPosition) ;
+            Document.ModifyParameter(() => { return this.savedLight0Pos; }, val => { Document.TextEntity.TextSetting.Material.Light0.Position = this.savedLight0Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light0.Position) ;
+            Document.ModifyParameter(() => { return this.savedLight0IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = this.savedLight0IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light0.IsBackPosition) ;
             Document.CommandProcessor.EndMultiCommands() ;
             // The saved fields are refreshed after recording so the next drag uses this position
             // as its old value.
@@ -170,8 +170,8 @@ namespace TorraRa {
                 return ;
             }
             Document.CommandProcessor.BeginMultiCommands() ;
-            _ = Document.ModifyParameter(() => { return this.savedLight1Pos; }, val => { Document.TextEntity.TextSetting.Material.Light1.Position = this.savedLight1Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light1.Position) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight1IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = this.savedLight1IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light1.IsBackPosition) ;
+            Document.ModifyParameter(() => { return this.savedLight1Pos; }, val => { Document.TextEntity.TextSetting.Material.Light1.Position = this.savedLight1Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light1.Position) ;
+            Document.ModifyParameter(() => { return this.savedLight1IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = this.savedLight1IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light1.IsBackPosition) ;
             Document.CommandProcessor.EndMultiCommands() ;
             this.savedLight1Pos = Document.TextEntity.TextSetting.Material.Light1.Position ;
             this.savedLight1IsBack = Document.TextEntity.TextSetting.Material.Light1.IsBackPosition ;
@@ -183,8 +183,8 @@ namespace TorraRa {
                 return ;
             }
             Document.CommandProcessor.BeginMultiCommands() ;
-            _ = Document.ModifyParameter(() => { return this.savedLight2Pos; }, val => { Document.TextEntity.TextSetting.Material.Light2.Position = this.savedLight2Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light2.Position) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight2IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = this.savedLight2IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light2.IsBackPosition) ;
+            Document.ModifyParameter(() => { return this.savedLight2Pos; }, val => { Document.TextEntity.TextSetting.Material.Light2.Position = this.savedLight2Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light2.Position) ;
+            Document.ModifyParameter(() => { return this.savedLight2IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = this.savedLight2IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light2.IsBackPosition) ;
             Document.CommandProcessor.EndMultiCommands() ;
             this.savedLight2Pos = Document.TextEntity.TextSetting.Material.Light2.Position ;
             this.savedLight2IsBack = Document.TextEntity.TextSetting.Material.Light2.IsBackPosition ;
@@ -196,8 +196,8 @@ namespace TorraRa {
                 return ;
             }
             Document.CommandProcessor.BeginMultiCommands() ;
-            _ = Document.ModifyParameter(() => { return this.savedLight3Pos; }, val => { Document.TextEntity.TextSetting.Material.Light3.Position = this.savedLight3Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light3.Position) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight3IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = this.savedLight3IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light3.IsBackPosition) ;
+            Document.ModifyParameter(() => { return this.savedLight3Pos; }, val => { Document.TextEntity.TextSetting.Material.Light3.Position = this.savedLight3Pos = canvas.UV = (PointF)val; }, Document.TextEntity.TextSetting.Material.Light3.Position) ;
+            Document.ModifyParameter(() => { return this.savedLight3IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = this.savedLight3IsBack = canvas.IsBack = (bool)val; }, Document.TextEntity.TextSetting.Material.Light3.IsBackPosition) ;
             Document.CommandProcessor.EndMultiCommands() ;
             this.savedLight3Pos = Document.TextEntity.TextSetting.Material.Light3.Position ;
             this.savedLight3IsBack = Document.TextEntity.TextSetting.Material.Light3.IsBackPosition ;
@@ -243,7 +243,7 @@ namespace TorraRa {
                 // On cancel the texture panel and the views are redrawn so no preview texture is
                 // left on screen.
                 textureInnerPanel.Invalidate();
-                Document.UpdateAllViews(null, 1, Logo3DGLControl.UpdateGLParam.Material | Logo3DGLControl.UpdateGLParam.TextureProjection);
+                Document.UpdateAllViews(null, 1, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
             }
         }
 
@@ -261,7 +261,7 @@ namespace TorraRa {
             }
             // The old angle comes from savedTextureRotateDegree because the control has already
             // rotated; the setter also moves the control on undo.
-            _ = Document.ModifyParameter(() => { return this.savedTextureRotateDegree; }, val => {
+            Document.ModifyParameter(() => { return this.savedTextureRotateDegree; }, val => {
                 this.savedTextureRotateDegree =
                 Document.TextEntity.TextSetting.Material.TextureRotationDegree = (float)val;
                 textureRotateCircleArea.SetUVFromDegree((float)val);
@@ -276,7 +276,7 @@ namespace TorraRa {
             }
             // Same pattern as rotation: the saved field supplies the old value and the setter
             // keeps the square area's UV in step.
-            _ = Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => {
+            Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => {
                 Document.TextEntity.TextSetting.Material.TextureTranslation = this.savedTextureTranslation =
                 textureTranslationSquareArea.UV = (PointF)val;
             }, Document.TextEntity.TextSetting.Material.TextureTranslation,
@@ -287,13 +287,13 @@ namespace TorraRa {
         private void clearTextureButton_Click (object sender, EventArgs e) {
             // Image, rotation, translation and scaling are cleared as one undo step.
             Document.CommandProcessor.BeginMultiCommands();
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { gf(val); }, null, Logo3DGLControl.UpdateGLParam.Material | Logo3DGLControl.UpdateGLParam.TextureProjection);
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureRotationDegree; }, val => { gg(val); }, 0.0f);
-            _ = Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => {
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { ChangeTexture(val); }, null, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureRotationDegree; }, val => { ChangeTextureRotationDegree(val); }, 0.0f);
+            Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => {
                 Document.TextEntity.TextSetting.Material.TextureTranslation = this.savedTextureTranslation =
                 textureTranslationSquareArea.UV = (PointF)val;
             }, new PointF(0.5f, 0.5f));
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling; }, val => { gh(val); }, 0.0f);
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling; }, val => { ChangeTextureScaling(val); }, 0.0f);
             // A single texture projection update is requested once all four values are set.
             Document.UpdateAllViews (null, 1, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             Document.CommandProcessor.EndMultiCommands();
@@ -306,37 +306,37 @@ namespace TorraRa {
                 return ;
             }
             Document.CommandProcessor.BeginMultiCommands() ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight0; }, val => { gi(val); }, Logo3DMaterial.INIT_USE_LIGHT0) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight1; }, val => { gj(val); }, Logo3DMaterial.INIT_USE_LIGHT1) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight2; }, val => { gk(val); }, Logo3DMaterial.INIT_USE_LIGHT2) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight3; }, val => { gl(val); }, Logo3DMaterial.INIT_USE_LIGHT3) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light0.Intensity; }, val => { gm(val); }, Logo3DMaterial.INIT_LIGHT0_INTENSITY) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light1.Intensity; }, val => { gn(val); }, Logo3DMaterial.INIT_LIGHT1_INTENSITY) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light2.Intensity; }, val => { go(val); }, Logo3DMaterial.INIT_LIGHT2_INTENSITY) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light3.Intensity; }, val => { gp(val); }, Logo3DMaterial.INIT_LIGHT3_INTENSITY) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight0; }, val => { ChangeLight0Enabled(val); }, Logo3DMaterial.INIT_USE_LIGHT0) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight1; }, val => { ChangeLight1Enabled(val); }, Logo3DMaterial.INIT_USE_LIGHT1) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight2; }, val => { ChangeLight2Enabled(val); }, Logo3DMaterial.INIT_USE_LIGHT2) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.UseLight3; }, val => { ChangeLight3Enabled(val); }, Logo3DMaterial.INIT_USE_LIGHT3) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light0.Intensity; }, val => { ChangeLight0ColorPickerButton(val); }, Logo3DMaterial.INIT_LIGHT0_INTENSITY) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light1.Intensity; }, val => { ChangeLight1ColorPickerButton(val); }, Logo3DMaterial.INIT_LIGHT1_INTENSITY) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light2.Intensity; }, val => { ChangeLight2ColorPickerButton(val); }, Logo3DMaterial.INIT_LIGHT2_INTENSITY) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Light3.Intensity; }, val => { ChangeLight3ColorPickerButton(val); }, Logo3DMaterial.INIT_LIGHT3_INTENSITY) ;
             // Light positions go through the saved fields and the circle areas so the canvases and
             // the later drag handlers agree with the restored values.
-            _ = Document.ModifyParameter(() => { return this.savedLight0Pos; }, val => { Document.TextEntity.TextSetting.Material.Light0.Position = this.savedLight0Pos = light0CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT0_POSITION) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight0IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = this.savedLight0IsBack = light0CircleArea.IsBack = (bool)val; }, false) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight1Pos; }, val => { Document.TextEntity.TextSetting.Material.Light1.Position = this.savedLight1Pos = light1CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT1_POSITION) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight1IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = this.savedLight1IsBack = light1CircleArea.IsBack = (bool)val; }, false) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight2Pos; }, val => { Document.TextEntity.TextSetting.Material.Light2.Position = this.savedLight2Pos = light2CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT2_POSITION) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight2IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = this.savedLight2IsBack = light2CircleArea.IsBack = (bool)val; }, false) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight3Pos; }, val => { Document.TextEntity.TextSetting.Material.Light3.Position = this.savedLight3Pos = light3CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT3_POSITION) ;
-            _ = Document.ModifyParameter(() => { return this.savedLight3IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = this.savedLight3IsBack = light3CircleArea.IsBack = (bool)val; }, false) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Ambient; }, val => { gq(val); }, Logo3DMaterial.INIT_AMBIENT) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Diffuse; }, val => { gr(val); }, Logo3DMaterial.INIT_DIFFUSE) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Specular; }, val => { gs(val); }, Logo3DMaterial.INIT_SPECULAR) ;
+            Document.ModifyParameter(() => { return this.savedLight0Pos; }, val => { Document.TextEntity.TextSetting.Material.Light0.Position = this.savedLight0Pos = light0CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT0_POSITION) ;
+            Document.ModifyParameter(() => { return this.savedLight0IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = this.savedLight0IsBack = light0CircleArea.IsBack = (bool)val; }, false) ;
+            Document.ModifyParameter(() => { return this.savedLight1Pos; }, val => { Document.TextEntity.TextSetting.Material.Light1.Position = this.savedLight1Pos = light1CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT1_POSITION) ;
+            Document.ModifyParameter(() => { return this.savedLight1IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = this.savedLight1IsBack = light1CircleArea.IsBack = (bool)val; }, false) ;
+            Document.ModifyParameter(() => { return this.savedLight2Pos; }, val => { Document.TextEntity.TextSetting.Material.Light2.Position = this.savedLight2Pos = light2CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT2_POSITION) ;
+            Document.ModifyParameter(() => { return this.savedLight2IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = this.savedLight2IsBack = light2CircleArea.IsBack = (bool)val; }, false) ;
+            Document.ModifyParameter(() => { return this.savedLight3Pos; }, val => { Document.TextEntity.TextSetting.Material.Light3.Position = this.savedLight3Pos = light3CircleArea.UV = (PointF)val; }, Logo3DMaterial.INIT_LIGHT3_POSITION) ;
+            Document.ModifyParameter(() => { return this.savedLight3IsBack; }, val => { Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = this.savedLight3IsBack = light3CircleArea.IsBack = (bool)val; }, false) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Ambient; }, val => { ChangeAmbientColorPickerButton(val); }, Logo3DMaterial.INIT_AMBIENT) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Diffuse; }, val => { ChangeDiffuseColorPickerButton(val); }, Logo3DMaterial.INIT_DIFFUSE) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Specular; }, val => { ChangeSpecularColorPickerButton(val); }, Logo3DMaterial.INIT_SPECULAR) ;
             // Shininess is stored in the form returned by GetShininessFrom, so the initial
             // constant is converted before it is recorded.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Shininess; }, val => { gt(val); }, Logo3DMaterial.GetShininessFrom(Logo3DMaterial.INIT_SHININESS)) ;
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { gu(val); }, null, Logo3DGLControl.UpdateGLParam.Material | Logo3DGLControl.UpdateGLParam.TextureProjection) ;
-            _ = Document.ModifyParameter(() => { return this.savedTextureRotateDegree; }, val => { this.savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (float)val; textureRotateCircleArea.SetUVFromDegree((float)val); }, Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
-            _ = Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => { Document.TextEntity.TextSetting.Material.TextureTranslation = this.savedTextureTranslation = textureTranslationSquareArea.UV = (PointF)val; }, Logo3DMaterial.INIT_TEXTURE_TRANSLATION, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.Shininess; }, val => { ChangeShininessSlider(val); }, Logo3DMaterial.GetShininessFrom(Logo3DMaterial.INIT_SHININESS)) ;
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { ChangeTextureImage(val); }, null, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection) ;
+            Document.ModifyParameter(() => { return this.savedTextureRotateDegree; }, val => { this.savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (float)val; textureRotateCircleArea.SetUVFromDegree((float)val); }, Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
+            Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => { Document.TextEntity.TextSetting.Material.TextureTranslation = this.savedTextureTranslation = textureTranslationSquareArea.UV = (PointF)val; }, Logo3DMaterial.INIT_TEXTURE_TRANSLATION, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             // The getter reports scaling as a percentage of the initial scaling, e.g. scaling
             // equal to INIT_TEXTURE_SCALING reads as 100.
-            _ = Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling / Logo3DMaterial.INIT_TEXTURE_SCALING * 100.0f; }, val => {
-                gv(val);
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling / Logo3DMaterial.INIT_TEXTURE_SCALING * 100.0f; }, val => {
+                ChangeTextureScale(val);
             }, Logo3DMaterial.INIT_TEXTURE_SCALING / 100.0f, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             Document.CommandProcessor.EndMultiCommands() ;
         }

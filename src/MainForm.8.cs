@@ -48,10 +48,10 @@ namespace TorraRa
 				// undo as a single step. Every ModifyParameter call for this reset must stay
 				// inside the pair.
 				Document.CommandProcessor.BeginMultiCommands();
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.Alpha, new Action<object>(alphaSlider_ValueChanged), Logo3DEffect.INIT_ALPHA);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.UseShadow, new Action<object>(useShadowSwitchButton_ValueChanged), Logo3DEffect.INIT_USE_SHADOW);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowColor, new Action<object>(shadowColorPickerButton_SelectedColorChanged), Logo3DEffect.INIT_SHADOW_COLOR);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowBlurDiameter, new Action<object>(shadowBlurSlider_ValueChanged), Logo3DEffect.INIT_SHADOW_BLUR_DIAMETER);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.Alpha, new Action<object>(ChangeAlpha), Logo3DEffect.INIT_ALPHA);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.UseShadow, new Action<object>(ChangeUseShadow), Logo3DEffect.INIT_USE_SHADOW);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowColor, new Action<object>(ChangeShadowColor), Logo3DEffect.INIT_SHADOW_COLOR);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowBlurDiameter, new Action<object>(ChangeShadowBlurDiameter), Logo3DEffect.INIT_SHADOW_BLUR_DIAMETER);
 				// The shadow direction reuses the same three-way setter as the UV handler, so its
 				// undo restores the control position as well as the effect.
 				Document.ModifyParameter(() => this.savedShadowDirectionPos, val => this.savedShadowDirectionPos = Document.TextEntity.TextSetting.Effect.ShadowDirection = this.shadowDirectionCircleArea.UV = (PointF)val, Logo3DEffect.INIT_SHADOW_DIRECTION);

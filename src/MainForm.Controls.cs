@@ -1,4 +1,3 @@
-using COCommon;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using TorraRa.Properties;
@@ -340,10 +339,6 @@ namespace TorraRa
         // Rearange and load registry to default
         private void restoreUIButtonItem_Click(object sender, EventArgs e)
         {
-            // Rearange controls
-            SystemCaptionItemSizeChanged();
-            mainDockSite1.InitializePanels();
-
             // Rearange glControl
             glControl.Size = new Size((int)((float)680 * this.ratioX), (int)((float)497 * this.ratioY));
 

@@ -8,8 +8,6 @@ using OpenTK.Graphics.OpenGL;
 
 using DevComponents.DotNetBar;
 using TorraRa.Properties;
-using DalvaNo.WinFormUtils;
-using DalvaNo.GLActor;
 using System.Reflection;
 
 namespace TorraRa
