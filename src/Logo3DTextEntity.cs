@@ -62,6 +62,8 @@ namespace TorraRa
             public void AddNormal(OpenTK.Vector3 normal)
             {
                 // 完全に付加されていた場合は追加しない
+                // Stored normals are unit length, so the new one is normalised before comparing.
+                normal = normal.Normalized();
                 if (normals.Exists((n) =>
                     COMathUtils.NearlyEqual(n.X, normal.X, 0.001) &&
                     COMathUtils.NearlyEqual(n.Y, normal.Y, 0.001) &&
@@ -69,7 +71,7 @@ namespace TorraRa
                 {
                     return;
                 }
-                normals.Add(normal.Normalized());
+                normals.Add(normal);
             }
 
             public int NormalsCount { get { return normals.Count; } }

@@ -450,6 +450,9 @@ namespace TorraRa
                     // which is when the GL control exists on screen.
                     if (Document != null)
                         (Document.Renderer as Logo3DRenderer).InitializeInvokeRequired = true;
+
+                    //前回終了時のウィンドウの配置を復元する
+                    loadRegistry();
                 };
 
                 //フォームの初期化が完了した以降の処理

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TorraRa;
+using Xunit;
+
+/// <summary>
+/// Runs one MainForm, as Program.Main does, on its own STA thread with a message loop; tests work
+/// on it through Run, on that thread.
+/// </summary>
+public sealed class AppFixture : IDisposable
+{
+    private readonly Thread thread;
+    private MainForm form;
+
+    /// <summary>Hints the document sent to its views since the last New.</summary>
+    public readonly List<object> Hints = new List<object>();
+
+    public AppFixture()
+    {
+        var shown = new ManualResetEventSlim();
+        this.thread = new Thread(() =>
+        {
+            this.form = new MainForm();
+            this.form.Shown += (o, e) => shown.Set();
+            Application.Run(this.form);
+        });
+        this.thread.SetApartmentState(ApartmentState.STA);
+        this.thread.Start();
+        Assert.True(shown.Wait(60000), "MainForm was not shown");
+        this.Run(() => MainForm.Document.AddUpdateObserver((sender, param, hint) => this.Hints.Add(hint)));
+    }
+
+    public void Run(Action action) => this.form.Invoke(action);
+
+    public T Run<T>(Func<T> func) => (T)this.form.Invoke(func);
+
+    /// <summary>A private member of MainForm, such as a control the designer created.</summary>
+    public T Get<T>(string name) => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.form);
+
+    public static object Call(object target, string method, params object[] args) =>
+        target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
+
+    /// <summary>Clicks the toolbar or menu item with this tooltip or text, as the user would.</summary>
+    public void Click(string toolTipOrText) => this.Run(() =>
+        this.form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripMenuItem>().SelectMany(Flatten))
+            .First(i => i.ToolTipText == toolTipOrText || i.Text == toolTipOrText).PerformClick());
+
+    private static IEnumerable<ToolStripMenuItem> Flatten(ToolStripMenuItem item) =>
+        new[] { item }.Concat(item.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(Flatten));
+
+    /// <summary>
+    /// Runs the action and answers every modal dialog it opens with the result; returns the
+    /// captions of those dialogs.
+    /// </summary>
+    public List<string> Answering(DialogResult result, Action action)
+    {
+        var captions = new List<string>();
+        this.Run(() =>
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    captions.Add(dialog.Text);
+                    dialog.DialogResult = result;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        });
+        return captions;
+    }
+
+    /// <summary>Starts every test from a new document, as the New command makes it.</summary>
+    public void NewDocument()
+    {
+        this.Click("新規作成");
+        this.Hints.Clear();
+    }
+
+    public void Dispose()
+    {
+        this.Run(() => this.form.Close());
+        this.thread.Join(30000);
+    }
+}
+
+[CollectionDefinition("App")]
+public class AppCollection : ICollectionFixture<AppFixture> { }
