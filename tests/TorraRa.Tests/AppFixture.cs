@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -44,13 +45,28 @@ public sealed class AppFixture : IDisposable
     public static object Call(object target, string method, params object[] args) =>
         target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
 
-    /// <summary>Clicks the toolbar or menu item with this tooltip or text, as the user would.</summary>
-    public void Click(string toolTipOrText) => this.Run(() =>
-        this.form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripMenuItem>().SelectMany(Flatten))
-            .First(i => i.ToolTipText == toolTipOrText || i.Text == toolTipOrText).PerformClick());
+    /// <summary>Clicks the toolbar, menu or panel item the form holds in this field, as the user would.</summary>
+    public void Click(string buttonItem) => this.Run(() =>
+        ((ToolStripItem)typeof(DevComponents.DotNetBar.BaseItem).GetField("Strip", BindingFlags.NonPublic | BindingFlags.Instance)
+            .GetValue(this.Get<DevComponents.DotNetBar.BaseItem>(buttonItem))).PerformClick());
 
-    private static IEnumerable<ToolStripMenuItem> Flatten(ToolStripMenuItem item) =>
-        new[] { item }.Concat(item.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(Flatten));
+    /// <summary>Clicks a button of the form, on whichever tab it is.</summary>
+    public void Press(string button) => this.Run(() => Call(this.Get<Control>(button), "OnClick", EventArgs.Empty));
+
+    /// <summary>Presses, drags and releases the left mouse button on a control, as the user would.</summary>
+    public void Drag(string control, Point from, Point to) => this.Run(() =>
+    {
+        object target = this.Get<Control>(control);
+        foreach (var (method, at) in new[] { ("OnMouseDown", from), ("OnMouseMove", to), ("OnMouseUp", to) })
+            Call(target, method, new MouseEventArgs(MouseButtons.Left, method == "OnMouseMove" ? 0 : 1, at.X, at.Y, 0));
+    });
+
+    /// <summary>Waits long enough that the next edit is not merged into the last one.</summary>
+    public static void NextStep() => Thread.Sleep(DalvaNo.System.COCommandProcessor.MERGE_INTERVAL_MS + 100);
+
+    public void Undo() => this.Click("undoButtonItem");
+
+    public void Redo() => this.Click("redoButtonItem");
 
     /// <summary>
     /// Runs the action and answers every modal dialog it opens with the result; returns the
@@ -80,14 +96,15 @@ public sealed class AppFixture : IDisposable
     /// <summary>Starts every test from a new document, as the New command makes it.</summary>
     public void NewDocument()
     {
-        this.Click("新規作成");
+        this.Click("newDocButtonItem");
         this.Hints.Clear();
     }
 
     public void Dispose()
     {
-        this.Run(() => this.form.Close());
-        this.thread.Join(30000);
+        // Closed through the Exit menu, as the user would; the run fails if the form stays open.
+        this.Click("exitMenuButtonItem");
+        Assert.True(this.thread.Join(30000), "Exit did not close the program");
     }
 }
 
