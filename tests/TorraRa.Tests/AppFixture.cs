@@ -72,7 +72,7 @@ public sealed class AppFixture : IDisposable
     /// Runs the action and answers every modal dialog it opens with the result; returns the
     /// captions of those dialogs.
     /// </summary>
-    public List<string> Answering(DialogResult result, Action action)
+    public List<string> Answering(DialogResult result, Action action, Action<Form> prepare = null)
     {
         var captions = new List<string>();
         this.Run(() =>
@@ -83,6 +83,7 @@ public sealed class AppFixture : IDisposable
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     captions.Add(dialog.Text);
+                    prepare?.Invoke(dialog);
                     dialog.DialogResult = result;
                 }
             };

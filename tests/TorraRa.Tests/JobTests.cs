@@ -121,7 +121,7 @@ public class JobTests
         this.app.NewDocument();
         this.app.Run(() => this.app.Get<CheckBox>("bevelTypeConvexBezierRadioButton").Checked = true);
         Assert.Equal(Logo3DGeometry.eBevelType.ConvexBezier, this.app.Run(() => Geo.BevelType));
-        Assert.Contains(GLParam.ChangeGeometry, this.app.Hints);
+        Assert.Single(this.app.Hints, hint => Equals(hint, GLParam.ChangeGeometry));
         this.app.Undo();
         Assert.Equal(Logo3DGeometry.eBevelType.Liner, this.app.Run(() => Geo.BevelType));
         Assert.False(this.app.Run(() => Doc.CommandProcessor.CanUndo()));
