@@ -537,7 +537,12 @@ namespace TorraRa
 
                             //現在選択されているフォントならコンボボックスのインデックスを変更
                             if (Document != null && Document.TextEntity.TextSetting.FontFamily == comboItem.Text)
+                            {
+                                // Showing the document's own font is no edit, so no command is recorded.
+                                ControlBlock = true;
                                 fontComboBoxItem.SelectedIndex = fontComboBoxItem.Items.Count - 1;
+                                ControlBlock = false;
+                            }
                         });
                     };
                     setFontComboBox();

@@ -20,10 +20,10 @@ namespace TorraRa
             ClientSize = new Size(600, 420);
             MinimizeBox = ShowInTaskbar = false;
 
-            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Right | AnchorStyles.Bottom, Bounds = new Rectangle(432, 8, 76, 26) };
-            var cancel = new Button { Text = "キャンセル", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Right | AnchorStyles.Bottom, Bounds = new Rectangle(516, 8, 76, 26) };
-            var buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 42 };
-            buttonPanel.Controls.AddRange(new Control[] { ok, cancel });
+            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Size = new Size(76, 26) };
+            var cancel = new Button { Text = "キャンセル", DialogResult = DialogResult.Cancel, Size = new Size(76, 26) };
+            var buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 42, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
+            buttonPanel.Controls.AddRange(new Control[] { cancel, ok });
             Controls.Add(canvas);
             Controls.Add(buttonPanel);
             AcceptButton = ok;

@@ -35,6 +35,11 @@ public sealed class AppFixture : IDisposable
         this.Run(() => MainForm.Document.AddUpdateObserver((sender, param, hint) => this.Hints.Add(hint)));
     }
 
+    public static Logo3DDocument Doc => MainForm.Document;
+    public static Logo3DMaterial Mat => Doc.TextEntity.TextSetting.Material;
+    public static Logo3DGeometry Geo => Doc.TextEntity.TextSetting.Geometry;
+    public static Logo3DEffect Eff => Doc.TextEntity.TextSetting.Effect;
+
     public void Run(Action action) => this.form.Invoke(action);
 
     public T Run<T>(Func<T> func) => (T)this.form.Invoke(func);

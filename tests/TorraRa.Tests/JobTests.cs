@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DalvaNo.VelteTia;
 using TorraRa;
 using Xunit;
+using static AppFixture;
 using GLParam = TorraRa.Logo3DGLControl.UpdateGLParam;
 
 /// <summary>
@@ -18,11 +19,6 @@ public class JobTests
     private readonly AppFixture app;
 
     public JobTests(AppFixture app) { this.app = app; }
-
-    private static Logo3DDocument Doc => MainForm.Document;
-    private static Logo3DMaterial Mat => Doc.TextEntity.TextSetting.Material;
-    private static Logo3DGeometry Geo => Doc.TextEntity.TextSetting.Geometry;
-    private static Logo3DEffect Eff => Doc.TextEntity.TextSetting.Effect;
 
     private static object[] Job(string control, string property, object value, Func<object> read, object expected, object hint) =>
         new object[] { control, property, value, read, expected, hint };

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using OpenTK;
 using TorraRa;
 using Xunit;
+using static AppFixture;
 using GLParam = TorraRa.Logo3DGLControl.UpdateGLParam;
 
 /// <summary>The clear-settings buttons, the view tools and New, run as the user runs them.</summary>
@@ -15,11 +16,6 @@ public class ResetAndViewTests
     private readonly AppFixture app;
 
     public ResetAndViewTests(AppFixture app) { this.app = app; }
-
-    private static Logo3DDocument Doc => MainForm.Document;
-    private static Logo3DMaterial Mat => Doc.TextEntity.TextSetting.Material;
-    private static Logo3DGeometry Geo => Doc.TextEntity.TextSetting.Geometry;
-    private static Logo3DEffect Eff => Doc.TextEntity.TextSetting.Effect;
 
     private void Set<T>(string control, Action<T> set) => this.app.Run(() => set(this.app.Get<T>(control)));
 
