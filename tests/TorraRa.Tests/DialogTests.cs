@@ -63,6 +63,16 @@ public class DialogTests
     }
 
     [Fact]
+    public void TexturePresetShowsTheNoticeThenTheFileDialog()
+    {
+        this.app.NewDocument();
+        var captions = this.app.Answering(DialogResult.Cancel, () => this.app.Press("texturePresetButton"));
+        Assert.Equal(2, captions.Count);
+        Assert.Equal(MainForm.AppTitle, captions[0]);
+        Assert.Null(this.app.Run(() => AppFixture.Mat.TextureImage));
+    }
+
+    [Fact]
     public void AboutAndHelpOpenTheirDialogs()
     {
         Assert.Equal(new[] { "バージョン情報" }, this.app.Answering(DialogResult.OK, () => this.app.Click("aboutButtonItem")));
