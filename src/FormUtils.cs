@@ -10,14 +10,15 @@ namespace TorraRa
     public static class FormUtils
     {
         /// <summary>
-        /// Places the form at a screen location with the given size and shows it, like Win32
-        /// SetWindowPos with SWP_SHOWWINDOW; IntPtr.Zero keeps it on top of its owner.
+        /// Places the form at a screen location with the given size, like Win32 SetWindowPos
+        /// without SWP_SHOWWINDOW: a hidden form stays hidden. A shown form is repainted
+        /// afterwards, so that what its Paint handler draws comes back over anything copied
+        /// onto it in the meantime; IntPtr.Zero keeps it on top of its owner.
         /// </summary>
         public static void SetWindowPos(Form form, IntPtr hWndInsertAfter, Point screenLocation, Size size)
         {
-            if (!form.Visible)
-                form.Show();
             form.Bounds = new Rectangle(screenLocation, size);
+            form.Invalidate();
         }
     }
 }

@@ -113,6 +113,9 @@ namespace TorraRa
                     //ウォーターマークを描画する
                     freeForm.Paint += GLControl_FreeCoPaint;
 
+                    //初めてビューに入った時に体験版の案内を出す
+                    glControl.MouseEnter += GLControl_FreeMouseEnter;
+
                     //ウィンドウの移動に合わせて、配置を更新する
                     this.LocationChanged += (sender, e) => FormUtils.SetWindowPos(freeForm, IntPtr.Zero, viewPanel.PointToScreen(glControl.Location), glControl.Size);
 

@@ -359,7 +359,10 @@ namespace TorraRa
             if (isFirst)
             {
                 isFirst = false;
-                System.Diagnostics.Process.Start("https://vendor.example/user.html");
+                // Mono on Linux finds xdg-open for a URL and still reports failure (mono/mono#19836),
+                // so there xdg-open is run by name.
+                try { System.Diagnostics.Process.Start("https://vendor.example/user.html"); }
+                catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", "https://vendor.example/user.html"); }
             }
 
             // The overlay form is re-anchored to the GL control's top-left in screen coordinates,

@@ -25,6 +25,9 @@ public sealed class AppFixture : IDisposable
         var shown = new ManualResetEventSlim();
         this.thread = new Thread(() =>
         {
+            // The pointer waits in the screen's corner, away from the 3D view: the first entry
+            // into the view shows the trial message, and only the test of it moves the pointer there.
+            Cursor.Position = Point.Empty;
             this.form = new MainForm();
             this.form.Shown += (o, e) => shown.Set();
             Application.Run(this.form);
