@@ -1481,7 +1481,7 @@ namespace TorraRa
                         fileDialog.InitialDirectory = Path.Combine(fileDialog.InitialDirectory, "Example textures");
 
                     //選択フィルタの設定
-                    fileDialog.Filter = String.Format(CultureInfo.CurrentCulture, "テクスチャー画像|*{0};*{1};*{2};*{3};*{4};*{5};*{6};*{7};*{8}", availabeEXT, ".bmp", ".gif", ".jpg", ".jpeg", ".tif", ".tiff", ".png", ".emf", ".wmf");
+                    fileDialog.Filter = String.Format(CultureInfo.CurrentCulture, "テクスチャー画像|*{0};*{1};*{2};*{3};*{4};*{5};*{6};*{7};*{8}", availabeEXT, ".bmp", ".gif", ".jpg", ".tif", ".tiff", ".png", ".emf", ".wmf");
                     fileDialog.FilterIndex = 1;
 
                     DialogResult result = DialogResult.OK;
@@ -1512,7 +1512,7 @@ namespace TorraRa
                         fileDialog.InitialDirectory = Path.Combine(fileDialog.InitialDirectory, "Example textures");
 
                     //選択フィルタの設定
-                    fileDialog.Filter = String.Format(CultureInfo.CurrentCulture, "テクスチャー画像|*{0};*{1};*{2};*{3};*{4};*{5};*{6};*{7};*{8}", availabeEXT, ".bmp", ".gif", ".jpg", ".jpeg", ".tif", ".tiff", ".png", ".emf", ".wmf");
+                    fileDialog.Filter = String.Format(CultureInfo.CurrentCulture, "テクスチャー画像|*{0};*{1};*{2};*{3};*{4};*{5};*{6};*{7};*{8}", availabeEXT, ".bmp", ".gif", ".jpg", ".tif", ".tiff", ".png", ".emf", ".wmf");
                     fileDialog.FilterIndex = 1;
 
                     DialogResult result = DialogResult.OK;

@@ -55,6 +55,23 @@ public class CommandProcessorTests
     }
 
     [Fact]
+    public void EditsSlowerThanTheMergeWindowStillMergeWhenSubmittedInARow()
+    {
+        for (int v = 1; v <= 2; v++)
+        {
+            int old = this.value, next = v;
+            this.cp.Submit(new COCommand(true, "Edit")
+            {
+                DoProcess = () => { Thread.Sleep(COCommandProcessor.MERGE_INTERVAL_MS + 100); this.value = next; },
+                UndoProcess = () => this.value = old,
+            });
+        }
+        this.cp.Undo();
+        Assert.Equal(0, this.value);
+        Assert.False(this.cp.CanUndo());
+    }
+
+    [Fact]
     public void NoMergeAcrossUndoGroupSavePauseOrName()
     {
         this.Set(1, true);

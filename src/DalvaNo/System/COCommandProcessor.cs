@@ -10,8 +10,9 @@ namespace DalvaNo.System
     public class COCommandProcessor
     {
         /// <summary>
-        /// A mergeable command joins the previous step when it has the same name and comes
-        /// within this many milliseconds (one slider drag), with nothing else in between.
+        /// A mergeable command joins the previous step when it has the same name and is submitted
+        /// within this many milliseconds of the last one's end (one slider drag), with nothing else
+        /// in between.
         /// </summary>
         public const int MERGE_INTERVAL_MS = 300;
 
@@ -36,10 +37,12 @@ namespace DalvaNo.System
             {
                 return;
             }
+            // The merge window runs from the end of the last submission to the start of this
+            // one, so a command that runs longer than the window still joins a drag.
+            DateTime now = DateTime.UtcNow;
             command.DoProcess?.Invoke();
             this.redoStack.Clear();
 
-            DateTime now = DateTime.UtcNow;
             if (this.multiDepth > 0)
             {
                 this.multiCommands.Add(command);
@@ -54,7 +57,7 @@ namespace DalvaNo.System
                 this.undoStack.Push(new List<COCommand> { command });
             }
             this.mergeTarget = command.CanMarge && this.multiDepth == 0 ? command : null;
-            this.mergeTime = now;
+            this.mergeTime = DateTime.UtcNow;
             this.UpdateCommand();
         }
 
