@@ -11,9 +11,9 @@ public class CanvasTests
     // Set up as ImageSelectCanvas does.
     private class SelectCanvas : COGeneralCanvas
     {
-        public SelectCanvas()
+        public SelectCanvas(bool useGuide = false)
         {
-            var tool = new CODrawToolSelect { UseRectSelect = false };
+            var tool = new CODrawToolSelect { UseRectSelect = false, UseGuide = useGuide };
             this.drawTools.Add(tool);
             this.currentDrawTool = tool;
             this.Size = new Size(200, 200);
@@ -67,6 +67,29 @@ public class CanvasTests
             canvas.Down(150, 150);
             canvas.Up(150, 150);
             Assert.False(element.IsSelected);
+
+            // The next selection change reports only what it changed.
+            selchanged.Clear();
+            canvas.Down(5, 5);
+            Assert.Equal(new[] { other }, selchanged);
+        }
+    }
+
+    [Fact]
+    public void GuideSnapsOnceToAnEdgeTwoTargetsShare()
+    {
+        using (var canvas = new SelectCanvas(useGuide: true))
+        {
+            CODrawElement moved = Square(50, 50);
+            canvas.DrawElements.Add(moved);
+            canvas.DrawElements.Add(Square(20, 100));
+            canvas.DrawElements.Add(Square(20, 150));
+
+            // Dropped 2 units right of the targets' left edge, within the snap distance.
+            canvas.Down(55, 55);
+            canvas.Drag(27, 55);
+            canvas.Up(27, 55);
+            Assert.Equal(new[] { 20f, 50f }, new[] { moved.Matrix.OffsetX, moved.Matrix.OffsetY });
         }
     }
 

@@ -358,11 +358,11 @@ namespace DalvaNo.VelteTia
                 }
             }
 
-            GraphicsPath gpath = new GraphicsPath();
+            using GraphicsPath gpath = new GraphicsPath();
 
             gpath.AddEllipse(controllerRectangle);
 
-            Region controlLerRegion = new Region(gpath);
+            using Region controlLerRegion = new Region(gpath);
 
             Point mousePt = canvas.PointToClient(Control.MousePosition);
 
@@ -817,6 +817,8 @@ namespace DalvaNo.VelteTia
                 {
                     canvas.ThrowSelchangeElementsEvent(canvas, new CODrawElementsEventArgs(this.selchangedElements));
                 }
+
+                this.selchangedElements.Clear();
             }
 
             // The mode resets and the guides clear before the transformed event, so handlers see
@@ -959,7 +961,7 @@ namespace DalvaNo.VelteTia
 
                 elements.ForEach((CODrawElement de) =>
                 {
-                    if (de.IsSelected)
+                    if (de.IsMovable && de.IsSelected)
                     {
                         de.TransformingPaint(grfx, rmatrix);
                     }
@@ -973,7 +975,7 @@ namespace DalvaNo.VelteTia
 
                 elements.ForEach((CODrawElement de) =>
                 {
-                    if (de.IsSelected)
+                    if (de.IsMovable && de.IsSelected)
                     {
                         de.TransformingPaint(grfx, ssmatrix);
                     }
@@ -987,7 +989,7 @@ namespace DalvaNo.VelteTia
 
                 elements.ForEach((CODrawElement de) =>
                 {
-                    if (de.IsSelected)
+                    if (de.IsMovable && de.IsSelected)
                     {
                         de.TransformingPaint(grfx, shdmatrix);
                     }
@@ -1459,6 +1461,7 @@ namespace DalvaNo.VelteTia
                 this.guideHorz = this.guideVert = null;
 
                 var moveVec = canvas.GetInversedWorldMatrix() * this.savedDragPoint - this.logicalDownPoint;
+                var unsnappedVec = new CO2DVector(vec);
 
                 Action<CO2DVector[], CODrawElement, Action<float>, Action<float>, Action<float>, Action<float>, Action<CO2DVector>> getMinMax =
                     delegate (CO2DVector[] pt, CODrawElement element, Action<float> minXSetter, Action<float> maxXSetter, Action<float> minYSetter, Action<float> maxYSetter, Action<CO2DVector> translatePointSetter)
@@ -1473,7 +1476,7 @@ namespace DalvaNo.VelteTia
                         minYSetter(Math.Min(Math.Min(Math.Min(vecLeftTop.Y, vecRightTop.Y), vecLeftBottom.Y), vecRightBottom.Y));
                         maxYSetter(Math.Max(Math.Max(Math.Max(vecLeftTop.Y, vecRightTop.Y), vecLeftBottom.Y), vecRightBottom.Y));
 
-                        translatePointSetter(element != null ? element.Matrix * new CO2DVector() : canvas.GetInversedWorldMatrix() * pt[4]);
+                        translatePointSetter(element != null ? element.Matrix * new CO2DVector() : pt[4]);
                     };
                 // The outer pass runs over the selection (one element, or the union box with
                 // element null). The inner pass runs over every element individually, and
@@ -1511,9 +1514,9 @@ namespace DalvaNo.VelteTia
                             if (DalvaNo.COMath.COMathUtils.NearlyEqual(translatePoint.X + moveVec.X, translatePointLocal.X, q) &&
                                 DalvaNo.COMath.COMathUtils.NearlyEqual(translatePoint.Y + moveVec.Y, translatePointLocal.Y, q))
                             {
-                                vec.X += translatePointLocal.X - (translatePoint.X + moveVec.X);
+                                vec.X = unsnappedVec.X + translatePointLocal.X - (translatePoint.X + moveVec.X);
                                 this.guideHorz = (float)translatePointLocal.X;
-                                vec.Y += translatePointLocal.Y - (translatePoint.Y + moveVec.Y);
+                                vec.Y = unsnappedVec.Y + translatePointLocal.Y - (translatePoint.Y + moveVec.Y);
                                 this.guideVert = (float)translatePointLocal.Y;                                
                             }
                             else
@@ -1523,43 +1526,43 @@ namespace DalvaNo.VelteTia
                                 // each target element.
                                 if (DalvaNo.COMath.COMathUtils.NearlyEqual(minX + moveVec.X, minXLocal, q))
                                 {
-                                    vec.X += minXLocal - (minX + moveVec.X);
+                                    vec.X = unsnappedVec.X + minXLocal - (minX + moveVec.X);
                                     this.guideHorz = minXLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxX + moveVec.X, maxXLocal, q))
                                 {
-                                    vec.X += maxXLocal - (maxX + moveVec.X);
+                                    vec.X = unsnappedVec.X + maxXLocal - (maxX + moveVec.X);
                                     this.guideHorz = maxXLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(minX + moveVec.X, maxXLocal, q))
                                 {
-                                    vec.X += maxXLocal - (minX + moveVec.X);
+                                    vec.X = unsnappedVec.X + maxXLocal - (minX + moveVec.X);
                                     this.guideHorz = maxXLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxX + moveVec.X, minXLocal, q))
                                 {
-                                    vec.X += minXLocal - (maxX + moveVec.X);
+                                    vec.X = unsnappedVec.X + minXLocal - (maxX + moveVec.X);
                                     this.guideHorz = minXLocal;
                                 }
 
                                 if (DalvaNo.COMath.COMathUtils.NearlyEqual(minY + moveVec.Y, minYLocal, q))
                                 {
-                                    vec.Y += minYLocal - (minY + moveVec.Y);
+                                    vec.Y = unsnappedVec.Y + minYLocal - (minY + moveVec.Y);
                                     this.guideVert = minYLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxY + moveVec.Y, maxYLocal, q))
                                 {
-                                    vec.Y += maxYLocal - (maxY + moveVec.Y);
+                                    vec.Y = unsnappedVec.Y + maxYLocal - (maxY + moveVec.Y);
                                     this.guideVert = maxYLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(minY + moveVec.Y, maxYLocal, q))
                                 {
-                                    vec.Y += maxYLocal - (minY + moveVec.Y);
+                                    vec.Y = unsnappedVec.Y + maxYLocal - (minY + moveVec.Y);
                                     this.guideVert = maxYLocal;
                                 }
                                 else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxY + moveVec.Y, minYLocal, q))
                                 {
-                                    vec.Y += minYLocal - (maxY + moveVec.Y);
+                                    vec.Y = unsnappedVec.Y + minYLocal - (maxY + moveVec.Y);
                                     this.guideVert = minYLocal;
                                 }
                             }
