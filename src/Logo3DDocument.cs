@@ -207,7 +207,7 @@ namespace TorraRa
                 this.XMLSerialize(docElem, false);
 
                 // 全てのビューにドキュメント全体の変更を通知
-                this.UpdateAllViews(null, 65535, null);
+                this.UpdateAllViews(null, 65535, Logo3DGLControl.UpdateGLParam.All);
             }
             catch (Exception exc)
             {
@@ -274,24 +274,23 @@ namespace TorraRa
                 float camX = 0.0f;
                 if (attribute != null)
                 {
-                    // The position is parsed with the current culture, and the values were written
-                    // by XAttribute's invariant formatting. Under a comma-decimal culture, a value
-                    // like "0.5" may therefore not parse as written.
-                    if (float.TryParse(attribute.Value, out fVal))
+                    // The position is parsed with the invariant culture, as XAttribute's formatting
+                    // wrote it, so a value like "0.5" reads back as written under any culture.
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { camX = fVal; }
                 }
                 attribute = docElem.Attribute("cameraposy");
                 float camY = 0.0f;
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { camY = fVal; }
                 }
                 attribute = docElem.Attribute("cameraposz");
                 float camZ = 0.0f;
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { camZ = fVal; }
                 }
                 // The position is always replaced. Any missing or unparsable axis becomes 0, not
@@ -303,7 +302,7 @@ namespace TorraRa
                 if (attribute != null)
                 {
                     // Unlike the camera, a missing or bad field of view keeps the current value.
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { VerticalFovyDegree = fVal; }
                 }
 

@@ -115,14 +115,14 @@ namespace TorraRa
                 float dirX = 0.0f;
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { dirX = fVal; }
                 }
                 attribute = element.Attribute("shadowdiry");
                 float dirY = 0.0f;
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { dirY = fVal; }
                 }
                 // The shadow direction is always overwritten. A missing axis becomes 0 rather than

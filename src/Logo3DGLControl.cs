@@ -656,6 +656,7 @@ namespace TorraRa
 				GL.TexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.Rgba, im.Width, im.Height, 0,
 					OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, data.Scan0);
 				im.UnlockBits(data);
+				im.Dispose();
 			}
 		}
 

@@ -85,6 +85,7 @@ namespace TorraRa
                         // across the bevel width.
                         path.AddLine(0, 0, 1, 1);
                         this.BevelPath = path.PathData;
+                        path.Dispose();
                         break;
                     case eBevelType.ConvexBezier:
                         path = new GraphicsPath();
@@ -94,6 +95,7 @@ namespace TorraRa
                             new PointF(0, 0), new PointF(0.5f, 0.0f),
                             new PointF(1, 0.5f), new PointF(1, 1));
                         this.BevelPath = path.PathData;
+                        path.Dispose();
                         break;
                     case eBevelType.SunkenBezier:
                         path = new GraphicsPath();
@@ -103,6 +105,7 @@ namespace TorraRa
                             new PointF(0, 0), new PointF(0, 0.5f),
                             new PointF(0.5f, 1), new PointF(1, 1));
                         this.BevelPath = path.PathData;
+                        path.Dispose();
                         break;
                 }
             }
@@ -182,7 +185,7 @@ namespace TorraRa
         {
             if (isStoring == true)
             {
-                // Rotations are written in radians. They are read back with current-culture float
+                // Rotations are written in radians. They are read back with invariant-culture float
                 // parsing, the same way as the camera position.
                 element.SetAttributeValue("rotx", this.RotationX);
                 element.SetAttributeValue("roty", this.RotationY);
@@ -203,13 +206,13 @@ namespace TorraRa
                 attribute = element.Attribute("rotx");
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { this.RotationX = fVal; }
                 }
                 attribute = element.Attribute("roty");
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { this.RotationY = fVal; }
                 }
                 attribute = element.Attribute("usebevel");
@@ -255,7 +258,7 @@ namespace TorraRa
                 attribute = element.Attribute("smoothdeg");
                 if (attribute != null)
                 {
-                    if (float.TryParse(attribute.Value, out fVal))
+                    if (float.TryParse(attribute.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                     { this.SmoothingDegree = fVal; }
                 }
                 attribute = element.Attribute("fineness");

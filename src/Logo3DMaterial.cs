@@ -35,12 +35,12 @@ namespace TorraRa {
                 // value, unlike the other attributes here.
                 attr = element.Attribute("posx");
                 float x = 0;
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     x = tmpfloat;
                 }
                 attr = element.Attribute("posy");
                 float y = 0;
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     y = tmpfloat;
                 }
                 Position = new PointF(x, y);
@@ -191,8 +191,9 @@ namespace TorraRa {
                     using(MemoryStream stream = new MemoryStream()) {
                         // The image is copied into a new Bitmap before encoding, and the copy is
                         // what gets saved as PNG.
-                        Bitmap image = new Bitmap(TextureImage);
-                        image.Save(stream, ImageFormat.Png);
+                        using(Bitmap image = new Bitmap(TextureImage)) {
+                            image.Save(stream, ImageFormat.Png);
+                        }
                         // GetBuffer can be longer than the data written, so only the first
                         // stream.Length bytes are encoded.
                         string imagecode = Convert.ToBase64String(stream.GetBuffer(), 0, (int) stream.Length);
@@ -259,7 +260,7 @@ namespace TorraRa {
                 }
                 float tmpfloat = 0f;
                 attr = element.Attribute("shininess");
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     Shininess = tmpfloat;
                 }
                 // Bad Base64 or undecodable image data is swallowed, and the previous texture
@@ -274,30 +275,34 @@ namespace TorraRa {
                             // The stream must be rewound after writing, or the decoder would start
                             // reading at the end.
                             stream.Seek(0, SeekOrigin.Begin);
-                            TextureImage = (Bitmap) Bitmap.FromStream(stream);
+                            // A Bitmap read from a stream needs that stream for its whole life, so a
+                            // copy is kept and the stream can close.
+                            using(Image image = Bitmap.FromStream(stream)) {
+                                TextureImage = new Bitmap(image);
+                            }
                         }
                     } catch {
                     }
                 }
                 attr = element.Attribute("textransx");
                 float x = 0;
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     x = tmpfloat;
                 }
                 attr = element.Attribute("textransy");
                 float y = 0;
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     y = tmpfloat;
                 }
                 // This is built from both parsed parts, so a missing half becomes 0.
                 TextureTranslation = new PointF(x, y);
 
                 attr = element.Attribute("texrot");
-                if(attr != null&& float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null&& float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     TextureRotationDegree = tmpfloat;
                 }
                 attr = element.Attribute("texscale");
-                if(attr != null && float.TryParse(attr.Value, out tmpfloat)) {
+                if(attr != null && float.TryParse(attr.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpfloat)) {
                     TextureScaling = tmpfloat;
                 }
             }
@@ -362,7 +367,9 @@ namespace TorraRa {
                         using(MemoryStream stream = new MemoryStream()) {
                             stream.Write(imagebytes, 0, imagebytes.Length);
                             stream.Seek(0, SeekOrigin.Begin);
-                            SampleImage = (Bitmap) Bitmap.FromStream(stream);
+                            using(Image image = Bitmap.FromStream(stream)) {
+                                SampleImage = new Bitmap(image);
+                            }
                         }
                     } catch {
                     }

@@ -137,12 +137,12 @@ namespace TorraRa
                 }
                 attr = element.Attribute("charspaceoffs");
                 float so = 0f;
-                if (attr != null && float.TryParse(attr.Value, out so))
+                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out so))
                 {
                     this.CharacterSpacingOffset = so;
                 }
                 attr = element.Attribute("rowspaceoffs");
-                if (attr != null && float.TryParse(attr.Value, out so))
+                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out so))
                 {
                     this.RowSpacingOffset = so;
                 }
@@ -404,7 +404,7 @@ namespace TorraRa
                     }
                 }
             }
-            if (allRowInfos.Count <= 0) return gp;
+            if (allRowInfos.Count <= 0) { font.Dispose(); sf.Dispose(); return gp; }
             // In vertical mode each row becomes a column. Columns run leftward from X = 0, each
             // character is centred within its column's widest character, and characters stack
             // downward.
@@ -572,10 +572,13 @@ namespace TorraRa
                     }
                 }
             }
+            font.Dispose();
+            sf.Dispose();
             return gp;
         }
 
         protected int vaoHandle;
+        protected int[] buffers = new int[2];
         protected int vertexCount = 0;
 
         public void GLBuild(bool buildTextPath, bool changeTextOffset)
@@ -936,9 +939,10 @@ namespace TorraRa
             boundingBoxMax.X = vertices.Select(v => v.Point.X).Max();
             boundingBoxMax.Y = vertices.Select(v => v.Point.Y).Max();
             boundingBoxMax.Z = vertices.Select(v => v.Point.Z).Max();
-            int[] buffers = new int[2];
-            // New buffers and a new vertex array are created on every build, and the old handles
-            // are replaced.
+            // New buffers and a new vertex array are created on every build; the previous build's
+            // are deleted first (the zero handles before any build are ignored).
+            GL.DeleteBuffers(2, buffers);
+            GL.DeleteVertexArrays(1, ref vaoHandle);
             GL.GenBuffers(2, buffers);
             int verticeBuffer = buffers[0];
             int normalBuffer = buffers[1];

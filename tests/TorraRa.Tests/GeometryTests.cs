@@ -60,4 +60,31 @@ public class GeometryTests
             Assert.Equal(0, OpenEdges(triangles));
         });
     }
+
+    [Fact]
+    public void RebuildDeletesThePreviousBuffers()
+    {
+        this.app.NewDocument();
+        // The vertex array and the position and normal buffers it reads, as the last build left them.
+        Func<int[]> handles = () =>
+        {
+            this.app.Get<Logo3DGLControl>("glControl").MakeCurrent();
+            int vao = (int)typeof(Logo3DTextEntity).GetField("vaoHandle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainForm.Document.TextEntity);
+            GL.BindVertexArray(vao);
+            GL.GetVertexAttrib(0, (VertexAttribParameter)0x889F /* VERTEX_ATTRIB_ARRAY_BUFFER_BINDING */, out int positions);
+            GL.GetVertexAttrib(1, (VertexAttribParameter)0x889F, out int normals);
+            return new[] { vao, positions, normals };
+        };
+        int[] before = this.app.Run(handles);
+        this.app.Run(() => this.app.Get<DevComponents.DotNetBar.Controls.Slider>("thicknessSlider").Value = 60);
+        int[] after = this.app.Run(handles);
+        Assert.NotEqual(0, before[1]);
+        // A deleted name may be handed out again by the rebuild itself.
+        this.app.Run(() =>
+        {
+            Assert.True(after[0] == before[0] || !GL.IsVertexArray(before[0]));
+            Assert.True(after.Skip(1).Contains(before[1]) || !GL.IsBuffer(before[1]));
+            Assert.True(after.Skip(1).Contains(before[2]) || !GL.IsBuffer(before[2]));
+        });
+    }
 }
