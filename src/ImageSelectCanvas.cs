@@ -100,7 +100,9 @@ namespace TorraRa
 						}
 						else
 						{
-							sampleImage = (Bitmap)Image.FromStream( fin );
+							// Copied while the stream is open, so the drawing below needs no stream.
+							using ( var streamImage = Image.FromStream( fin ) )
+								sampleImage = new Bitmap( streamImage );
 							imagePathObj = imageFilePath;
 						}
 					}
@@ -109,7 +111,11 @@ namespace TorraRa
 
 				// Skipped files leave no element, so element indexes may not match ImageFilePaths;
 				// use Tag to identify the item.
-				if ( sampleImage == null ) return;
+				if ( sampleImage == null )
+				{
+					thumbnailBmp.Dispose();
+					return;
+				}
 
 				float adjImgWidth = this.ElementWidth, adjImgHeight = this.ElementWidth;
 				float offsetX = 0, offsetY = 0;
@@ -134,6 +140,8 @@ namespace TorraRa
 
 					grfx.DrawImage( sampleImage, offsetX, offsetY, adjImgWidth, adjImgHeight );
 				}
+				// A preset's sample image stays with the preset in Tag; a decoded file is no longer needed.
+				if ( !this.IsMaterialFile ) sampleImage.Dispose();
 
 				var drawElement = new CODrawElement();
 				// Thumbnails stay at their grid positions; dragging draws nothing extra.
@@ -154,6 +162,7 @@ namespace TorraRa
 					// cell region.
 					var selectRect = new Rectangle( 0, 0, this.ElementWidth - 1, this.ElementWidth - 1 );
 					grfx.DrawRectangle( selectPen, selectRect );
+					selectPen.Dispose();
 				};
 				drawElement.MovingPaintProcess = ( grfx ) =>
 				{

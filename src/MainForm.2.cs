@@ -147,6 +147,7 @@ namespace TorraRa
                         g.Dispose();
                         bitmap.MakeTransparent();
                         var newMouse = new System.Windows.Forms.Cursor(System.Drawing.Icon.FromHandle(bitmap.GetHicon()).Handle);
+                        bitmap.Dispose();
                         this.Cursor = newMouse;
                     };
                 showCursor = () => this.Cursor = Cursors.Default;
@@ -1354,9 +1355,8 @@ namespace TorraRa
                             // rest are light grey, which alternates the colours in both
                             // directions.
                             Boolean isXEven = i % 2 == 0;
-                            e.Graphics.FillRectangle(
-                                new SolidBrush(isXEven ^ isYEven ? Color.White : Color.FromArgb(210, 210, 210)),
-                                i * D, j * D, D, D);
+                            using (var cellBrush = new SolidBrush(isXEven ^ isYEven ? Color.White : Color.FromArgb(210, 210, 210)))
+                                e.Graphics.FillRectangle(cellBrush, i * D, j * D, D, D);
                         }
                     }
                     if (Document != null && Document.TextEntity.TextSetting.Material.TextureImage != null)
@@ -1379,7 +1379,8 @@ namespace TorraRa
                     }
                     // The border is drawn last so the texture image cannot cover it. The width and
                     // height are reduced by one because DrawRectangle includes the far edge.
-                    e.Graphics.DrawRectangle(new Pen(textureInnerPanel.Style.BorderColor.Color), 0, 0, textureInnerPanel.Width - 1, textureInnerPanel.Height - 1);
+                    using (var borderPen = new Pen(textureInnerPanel.Style.BorderColor.Color))
+                        e.Graphics.DrawRectangle(borderPen, 0, 0, textureInnerPanel.Width - 1, textureInnerPanel.Height - 1);
                 };
 
                 //テクスチャー画像がドラッグ中
@@ -1410,13 +1411,15 @@ namespace TorraRa
                         Bitmap textureBitmap = null;
                         try
                         {
-                            // The bitmap is decoded from a FileStream. Any error while opening or
-                            // decoding leaves textureBitmap null, and the load is silently
-                            // abandoned.
+                            // The image is decoded from a FileStream and copied while the stream is
+                            // open, since GDI+ may read an image's stream again when it is drawn.
+                            // Any error while opening or decoding leaves textureBitmap null; the
+                            // user is told, and the load is abandoned.
                             using (FileStream fsLogoImageFile = new FileStream(texFilePath, FileMode.Open, FileAccess.Read))
-                                textureBitmap = (Bitmap)Bitmap.FromStream(fsLogoImageFile);
+                            using (Image streamImage = Bitmap.FromStream(fsLogoImageFile))
+                                textureBitmap = new Bitmap(streamImage);
                         }
-                        catch { }
+                        catch { MessageBox.Show("テクスチャー画像の読み込みに失敗しました。", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                         if (textureBitmap == null)
                             return;
 
@@ -2436,6 +2439,8 @@ namespace TorraRa
                 // records the committed change from savedShadowDirectionPos.
                 shadowDirectionCircleArea.UVChanging += (o, e) =>
                 {
+                    if (Document == null)
+                        return;
                     Document.TextEntity.TextSetting.Effect.ShadowDirection = e.UV;
                     Document.UpdateAllViews(null, 1/*intensive*/, null);
                 };

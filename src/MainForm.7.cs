@@ -11,16 +11,15 @@ namespace TorraRa {
 
         #region control event handlers
 
-        private void textTextBox_TextChanged (object sender, EventArgs e) {
+        private void textSettingClearButton_Click (object sender, EventArgs e) {
             if (Document == null || ControlBlock) {
                 return ;
             }
             // Grouped as one multi-command so the whole reset below is undone in a single step.
             Document.CommandProcessor.BeginMultiCommands() ;
             // Every setter raises ControlBlock while it writes back into the panel controls, so
-            // the writes do not re-enter this handler and record more commands. This handler
-            // ignores the typed text and records the initial text, font, alignment, spacing and
-            // orientation values.
+            // the writes do not re-enter the controls' handlers and record more commands. This
+            // handler records the initial text, font, alignment, spacing and orientation values.
             Document.ModifyParameter(() => { return Document.TextEntity.Text; }, (object val) => { ControlBlock = true; textTextBox.Text = Document.TextEntity.Text = (string)val; ControlBlock = false; }, Logo3DTextEntity.INIT_TEXT, Logo3DGLControl.UpdateGLParam.BuildTextPath) ;
             // The font setters also call setTextBoxFont so the text box shows the restored face on
             // both apply and undo.
@@ -333,19 +332,18 @@ namespace TorraRa {
             Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { ChangeTextureImage(val); }, null, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             Document.ModifyParameter(() => { return this.savedTextureRotateDegree; }, val => { this.savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree = (float)val; textureRotateCircleArea.SetUVFromDegree((float)val); }, Logo3DMaterial.INIT_TEXTURE_ROTATION_DEGREE, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             Document.ModifyParameter(() => { return this.savedTextureTranslation; }, val => { Document.TextEntity.TextSetting.Material.TextureTranslation = this.savedTextureTranslation = textureTranslationSquareArea.UV = (PointF)val; }, Logo3DMaterial.INIT_TEXTURE_TRANSLATION, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
-            // The getter reports scaling as a percentage of the initial scaling, e.g. scaling
-            // equal to INIT_TEXTURE_SCALING reads as 100.
-            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling / Logo3DMaterial.INIT_TEXTURE_SCALING * 100.0f; }, val => {
+            // The getter and the new value are the scaling itself, as ChangeTextureScale stores it.
+            Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureScaling; }, val => {
                 ChangeTextureScale(val);
-            }, Logo3DMaterial.INIT_TEXTURE_SCALING / 100.0f, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
+            }, Logo3DMaterial.INIT_TEXTURE_SCALING, Logo3DGLControl.UpdateGLParam.TextureProjection) ;
             Document.CommandProcessor.EndMultiCommands() ;
         }
 
         private void bevelTypeRadioButton_CheckedChanged (object sender, EventArgs e) {
             // Radio buttons raise CheckedChanged on both the button being cleared and the one
-            // being set, so only the linear button's checked state is acted on and the change runs
+            // being set, so only the sender that became checked is acted on and the change runs
             // once.
-            if (!bevelTypeLinearRadioButton.Checked || Document == null || ControlBlock) {
+            if (!((DevComponents.DotNetBar.Controls.CheckBoxX)sender).Checked || Document == null || ControlBlock) {
                 return ;
             }
             bevelTypeRadioButtonChanged() ;

@@ -97,8 +97,9 @@ namespace TorraRa
 				{
 					imageSaveForm.GetParam(out isCurrent, out isTransparent, out width, out height, out keepsAspect, out format);
 					SaveFileDialog saveFileDialog = new SaveFileDialog();
-					// The filter follows the chosen format. For any other format string no filter
-					// is set.
+					// The filter and the encoder follow the chosen format. For any other format
+					// string no filter is set. GDI+ has no EMF or WMF encoder, so those stay PNG.
+					System.Drawing.Imaging.ImageFormat imageFormat = System.Drawing.Imaging.ImageFormat.Png;
 					switch (format)
 					{
 						case "png":
@@ -106,15 +107,19 @@ namespace TorraRa
 							break;
 						case "jpg":
 							saveFileDialog.Filter = "jpgファイル (*.jpg;*.jpeg)|*.jpg;*.jpeg";
+							imageFormat = System.Drawing.Imaging.ImageFormat.Jpeg;
 							break;
 						case "bmp":
 							saveFileDialog.Filter = "bmpファイル (*.bmp)|*.bmp";
+							imageFormat = System.Drawing.Imaging.ImageFormat.Bmp;
 							break;
 						case "gif":
 							saveFileDialog.Filter = "gifファイル (*.gif)|*.gif";
+							imageFormat = System.Drawing.Imaging.ImageFormat.Gif;
 							break;
 						case "tif":
 							saveFileDialog.Filter = "tifファイル (*.tif;*.tiff)|*.tif;*.tiff";
+							imageFormat = System.Drawing.Imaging.ImageFormat.Tiff;
 							break;
 						case "emf":
 							saveFileDialog.Filter = "emfファイル (*.emf)|*.emf";
@@ -161,18 +166,21 @@ namespace TorraRa
 						var attr = (AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute));
 						try
 						{
-							// Save is given only the file name, so System.Drawing picks the
-							// encoder from the extension. Any exception is reported as a failed
-							// save instead of being thrown further.
-							image.Save(saveFileDialog.FileName);
+							// Save is given the chosen format: with the file name alone, a bitmap
+							// made in memory is always written as PNG. Any exception is reported
+							// as a failed save instead of being thrown further.
+							image.Save(saveFileDialog.FileName, imageFormat);
 							MessageBox.Show("画像の保存に成功しました。", attr.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
 						catch (Exception)
 						{
 							MessageBox.Show("画像の保存に失敗しました。", attr.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
+						image.Dispose();
 					}
+					saveFileDialog.Dispose();
 				}
+				imageSaveForm.Dispose();
 			}
 		}
 

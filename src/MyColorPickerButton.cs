@@ -27,15 +27,17 @@ namespace TorraRa
             MainForm.GetDPIRatio(this, out fWidthRatio, out fHightRatio);
 
             // Leaves 24 px of width and 8 px of height for the drop-down arrow and padding, then
-            // divides by the DPI ratio; e.g. width 64 at ratio 1.25 gives a 32 px wide bitmap.
-            Bitmap bmp = new Bitmap((int)((base.Width - 24) / fWidthRatio), (int)((base.Height - 8) / fHightRatio));
+            // divides by the DPI ratio; e.g. width 64 at ratio 1.25 gives a 32 px wide bitmap. A
+            // button too small for that still gets a bitmap of at least 1 x 1 px, since a bitmap
+            // can't be empty.
+            Bitmap bmp = new Bitmap(Math.Max(1, (int)((base.Width - 24) / fWidthRatio)), Math.Max(1, (int)((base.Height - 8) / fHightRatio)));
             using (var g = Graphics.FromImage(bmp))
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
                 Pen pen;
 
-                pen = new Pen(new SolidBrush(Color.Black));
+                pen = new Pen(Color.Black);
 
                 // An empty colour means none is set, shown as a white box with a cross.
                 if (SelectedColor == Color.Empty)
@@ -51,8 +53,12 @@ namespace TorraRa
                     g.Clear(SelectedColor);
                     g.DrawRectangle(pen, new Rectangle(0, 0, bmp.Width - 1, bmp.Height - 1));
                 }
+                pen.Dispose();
             }
+            // The face replaced here belongs to this button alone.
+            Image oldImage = this.Image;
             this.Image = bmp;
+            oldImage?.Dispose();
 
         }
 

@@ -125,6 +125,17 @@ public class CanvasTests
     }
 
     [Fact]
+    public void ColourButtonTakesANarrowSize()
+    {
+        using (var button = new TorraRa.MyColorPickerButton())
+        {
+            // Narrower than the 24 px the drop-down arrow keeps, and lower than its 8 px.
+            button.Size = new Size(20, 6);
+            Assert.NotNull(button.Image);
+        }
+    }
+
+    [Fact]
     public void ConstrainedKnobStaysOnRimAndRightClickFlipsBack()
     {
         using (var circle = new Circle { Size = new Size(112, 112), KnobEdge = 12, KnobConstrain = true, UseBackKnob = true })
