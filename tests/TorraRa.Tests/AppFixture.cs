@@ -86,11 +86,20 @@ public sealed class AppFixture : IDisposable
         this.Run(() =>
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var opened = new Dictionary<Form, DateTime>();
             timer.Tick += (o, e) =>
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
-                    captions.Add(dialog.Text);
+                    if (!opened.ContainsKey(dialog))
+                    {
+                        opened[dialog] = DateTime.Now;
+                        captions.Add(dialog.Text);
+                    }
+                    // Mono's file dialog hangs if it closes while it still makes its thumbnails, so
+                    // it stands a second first, as it would before a user's answer.
+                    if (dialog.GetType().DeclaringType == typeof(CommonDialog) && DateTime.Now - opened[dialog] < TimeSpan.FromSeconds(1))
+                        continue;
                     prepare?.Invoke(dialog);
                     dialog.DialogResult = result;
                 }

@@ -6,6 +6,9 @@ using DalvaNo.COMath;
 using DalvaNo.VelteTia;
 using Xunit;
 
+// After the program's start: Mono posts every await's continuation to the thread that made the
+// first control, and that must be the program's own.
+[Collection("App")]
 public class CanvasTests
 {
     // Set up as ImageSelectCanvas does.

@@ -88,7 +88,12 @@ public class JobTests
     {
         this.app.NewDocument();
         var combo = this.app.Get<DevComponents.DotNetBar.ComboBoxItem>("fontComboBoxItem");
-        string family = this.app.Run(() => { MainForm.FontReadTask.Wait(); Application.DoEvents(); return combo.Items[combo.Items.Count - 1].ToString(); });
+        // The list fills on the form's thread once FontReadTask is done.
+        string family = this.app.Run(() =>
+        {
+            System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return MainForm.FontReadTask.IsCompleted && combo.Items.Count > 0; }, 30000);
+            return combo.Items[combo.Items.Count - 1].ToString();
+        });
         this.app.Run(() => combo.SelectedIndex = combo.Items.Count - 1);
         Assert.Equal(family, this.app.Run(() => Doc.TextEntity.TextSetting.FontFamily));
         Assert.Contains(GLParam.BuildTextPath, this.app.Hints);
