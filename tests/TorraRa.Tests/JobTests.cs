@@ -91,7 +91,7 @@ public class JobTests
         // The list fills on the form's thread once FontReadTask is done.
         string family = this.app.Run(() =>
         {
-            System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return MainForm.FontReadTask.IsCompleted && combo.Items.Count > 0; }, 30000);
+            System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return combo.Items.Count > 0; }, 30000);
             return combo.Items[combo.Items.Count - 1].ToString();
         });
         this.app.Run(() => combo.SelectedIndex = combo.Items.Count - 1);
