@@ -2,8 +2,6 @@ using DalvaNo.VelteTia;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -11,9 +9,6 @@ using System.Windows.Forms;
 using OpenTK;
 using System.IO;
 using System.Globalization;
-using Microsoft.Win32;
-using System.Diagnostics;
-using DalvaNo;
 using System.Drawing.Drawing2D;
 
 namespace TorraRa
@@ -70,9 +65,7 @@ namespace TorraRa
                 this.CreateNewDocument();
 
                 //DPI比率の取得
-                // These defaults of 1 apply if GetDPIRatio leaves the outputs unchanged. The
-                // ratios scale the GL view's designed size below.
-                ratioX = ratioY = 1f;
+                // The ratios scale the GL view's designed size below.
                 GetDPIRatio(this, out ratioX, out ratioY);
 
                 //オープンGL描画Windows Formの作成
@@ -85,7 +78,7 @@ namespace TorraRa
                     glControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                     glControl.BackColor = Color.Black;
                     glControl.Location = new Point(2, 2);
-                    glControl.Size = new Size((int)((float)680 * ratioX), (int)((float)497 * ratioY));
+                    glControl.Size = new Size((int)(680 * ratioX), (int)(497 * ratioY));
 
                     // VSync is off so that SwapBuffers, which the overlay copy relies on, does not
                     // wait for a vertical blank.
@@ -146,9 +139,9 @@ namespace TorraRa
                         g.FillRectangle(Brushes.Black, g.VisibleClipBounds);
                         g.Dispose();
                         bitmap.MakeTransparent();
-                        var newMouse = new System.Windows.Forms.Cursor(System.Drawing.Icon.FromHandle(bitmap.GetHicon()).Handle);
+                        var hiddenCursor = new System.Windows.Forms.Cursor(System.Drawing.Icon.FromHandle(bitmap.GetHicon()).Handle);
                         bitmap.Dispose();
-                        this.Cursor = newMouse;
+                        this.Cursor = hiddenCursor;
                     };
                 showCursor = () => this.Cursor = Cursors.Default;
 
@@ -218,8 +211,7 @@ namespace TorraRa
                         // On release the cursor is moved to the screen-centre coordinates, mapped
                         // as if they were a point inside viewPanel, because the cursor was hidden
                         // during the drag.
-                        Point pt2 = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
-                        Cursor.Position = new Point(pt2.X, pt2.Y);
+                        Cursor.Position = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
                         ptRot = null;
                     };
                 }
@@ -259,8 +251,7 @@ namespace TorraRa
                     translateButton.MouseUp += (sender, e) =>
                     {
                         showCursor();
-                        Point pt2 = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
-                        Cursor.Position = new Point(pt2.X, pt2.Y);
+                        Cursor.Position = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
                         ptTransXY = null;
                     };
                 }
@@ -293,8 +284,7 @@ namespace TorraRa
                     zoomButton.MouseUp += (sender, e) =>
                     {
                         showCursor();
-                        Point pt2 = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
-                        Cursor.Position = new Point(pt2.X, pt2.Y);
+                        Cursor.Position = viewPanel.PointToScreen(new Point(screenWidth >> 1, screenHeight >> 1));
                         ptTransZ = null;
                     };
                 }
@@ -330,7 +320,7 @@ namespace TorraRa
                             // Every value is cast back from object, so each INIT constant must box
                             // to exactly the type cast here (Vector3, float, PointF).
                             // Otherwise the undo or redo throws.
-                            Document.CameraPosition = (OpenTK.Vector3)values[0];
+                            Document.CameraPosition = (Vector3)values[0];
                             Document.TextEntity.TextSetting.Geometry.RotationX = (float)values[1];
                             Document.TextEntity.TextSetting.Geometry.RotationY = (float)values[2];
                             Document.TextEntity.TextSetting.Material.TextureTranslation = (PointF)values[3];
@@ -443,9 +433,6 @@ namespace TorraRa
                         fovySlider.Value,
                         Logo3DGLControl.UpdateGLParam.Fovy);
                 };
-
-                //プロパティ更新関数
-                updatePropertyControls = null;
 
                 //フォーム初期化後の処理
                 Load += (sender, e) =>
@@ -571,7 +558,7 @@ namespace TorraRa
                 };
 
                 //フォント「太字」
-                fontBoldButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontBold : false;
+                fontBoldButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontBold : Logo3DTextSetting.INIT_FONT_BOLD;
                 fontBoldButtonItem.CheckedChanged += (sender, e) =>
                 {
                     if (Document == null || ControlBlock)
@@ -590,7 +577,7 @@ namespace TorraRa
                 };
 
                 //フォント「斜体」
-                fontItalicButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontItalic : false;
+                fontItalicButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontItalic : Logo3DTextSetting.INIT_FONT_ITALIC;
                 fontItalicButtonItem.CheckedChanged += (sender, e) =>
                 {
                     if (Document == null || ControlBlock)
@@ -787,7 +774,7 @@ namespace TorraRa
                 };
 
                 //縦書きにする
-                verticalSwitchButton.Value = Document != null ? Document.TextEntity.IsVertical : false;
+                verticalSwitchButton.Value = Document != null ? Document.TextEntity.IsVertical : Logo3DTextEntity.INIT_IS_VERTICAL;
                 verticalSwitchButton.ValueChanged += (o, e) =>
                 {
                     if (Document == null || ControlBlock)
@@ -1292,7 +1279,7 @@ namespace TorraRa
                 };
 
                 //光沢度
-                shininessIntegerInput.Value = shininessSlider.Value = (Int32)Logo3DMaterial.GetShininessFrom(Document != null ? Document.TextEntity.TextSetting.Material.Shininess : Logo3DMaterial.INIT_SHININESS);
+                shininessIntegerInput.Value = shininessSlider.Value = Logo3DMaterial.GetShininessFrom(Document != null ? Document.TextEntity.TextSetting.Material.Shininess : Logo3DMaterial.INIT_SHININESS);
                 shininessIntegerInput.ValueChanged += (o, e) =>
                 {
                     if (Document == null || ControlBlock)
@@ -1338,14 +1325,14 @@ namespace TorraRa
                 textureInnerPanel.Paint += (o, e) =>
                 {
                     e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    // D is the edge length in pixels of one checkerboard cell drawn behind the
+                    // cellSize is the edge length in pixels of one checkerboard cell drawn behind the
                     // texture, so that transparent texture areas show a pattern.
-                    int D = 8;
+                    int cellSize = 8;
                     // The cell counts are rounded up so that a partial cell still covers the right
                     // and bottom edges. A 100-pixel-wide panel gets ceil(100/8) = 13 columns.
                     Int32
-                        numX = (Int32)Math.Ceiling((Single)textureInnerPanel.Width / D),
-                        numY = (Int32)Math.Ceiling((Single)textureInnerPanel.Height / D);
+                        numX = (Int32)Math.Ceiling((Single)textureInnerPanel.Width / cellSize),
+                        numY = (Int32)Math.Ceiling((Single)textureInnerPanel.Height / cellSize);
                     for (Int32 j = 0; j < numY; ++j)
                     {
                         Boolean isYEven = j % 2 == 0;
@@ -1356,7 +1343,7 @@ namespace TorraRa
                             // directions.
                             Boolean isXEven = i % 2 == 0;
                             using (var cellBrush = new SolidBrush(isXEven ^ isYEven ? Color.White : Color.FromArgb(210, 210, 210)))
-                                e.Graphics.FillRectangle(cellBrush, i * D, j * D, D, D);
+                                e.Graphics.FillRectangle(cellBrush, i * cellSize, j * cellSize, cellSize, cellSize);
                         }
                     }
                     if (Document != null && Document.TextEntity.TextSetting.Material.TextureImage != null)
@@ -1369,7 +1356,7 @@ namespace TorraRa
                         // 100×50. That is centred at x = (100-100)>>1 = 0 and y = (100-50)>>1 =
                         // 25. A square image uses the height branch.
                         Bitmap srcTexImage = Document.TextEntity.TextSetting.Material.TextureImage;
-                        double ratio = srcTexImage.Width > srcTexImage.Height ? (double)destPaneW / (double)srcTexImage.Width : (double)destPaneH / (double)srcTexImage.Height;
+                        double ratio = srcTexImage.Width > srcTexImage.Height ? (double)destPaneW / srcTexImage.Width : (double)destPaneH / srcTexImage.Height;
                         int
                             destTexW = (Int32)Math.Round(srcTexImage.Width * ratio),
                             destTexH = (Int32)Math.Round(srcTexImage.Height * ratio);
@@ -1394,8 +1381,8 @@ namespace TorraRa
                         // else leaves Effect at None, so DragDrop never receives it.
                         if (filePaths.Length == 1)
                         {
-                            string availabeEXT = Path.GetExtension(filePaths[0]).ToLower();
-                            if (availabeEXT == ".bmp" || availabeEXT == ".gif" || availabeEXT == ".jpg" || availabeEXT == ".jpeg" || availabeEXT == ".tif" || availabeEXT == ".tiff" || availabeEXT == ".png" || availabeEXT == ".emf" || availabeEXT == ".wmf")
+                            string extension = Path.GetExtension(filePaths[0]).ToLower();
+                            if (extension == ".bmp" || extension == ".gif" || extension == ".jpg" || extension == ".jpeg" || extension == ".tif" || extension == ".tiff" || extension == ".png" || extension == ".emf" || extension == ".wmf")
                                 e.Effect = DragDropEffects.All;
                         }
                     }
@@ -1415,8 +1402,8 @@ namespace TorraRa
                             // open, since GDI+ may read an image's stream again when it is drawn.
                             // Any error while opening or decoding leaves textureBitmap null; the
                             // user is told, and the load is abandoned.
-                            using (FileStream fsLogoImageFile = new FileStream(texFilePath, FileMode.Open, FileAccess.Read))
-                            using (Image streamImage = Bitmap.FromStream(fsLogoImageFile))
+                            using (FileStream textureFileStream = new FileStream(texFilePath, FileMode.Open, FileAccess.Read))
+                            using (Image streamImage = Bitmap.FromStream(textureFileStream))
                                 textureBitmap = new Bitmap(streamImage);
                         }
                         catch { MessageBox.Show("テクスチャー画像の読み込みに失敗しました。", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -1495,9 +1482,7 @@ namespace TorraRa
                     if (result != DialogResult.OK)
                         return;
 
-                    String texFilePath = fileDialog.FileName;
-
-                    loadTextureFile(texFilePath,true);
+                    loadTextureFile(fileDialog.FileName, true);
                 };
                 //テクスチャ画像ファイル指定ボタン
                 textureFileBrowseButton.Click += (sender, e) =>
@@ -1525,10 +1510,8 @@ namespace TorraRa
                     if (result != DialogResult.OK)
                         return;
 
-                    String texFilePath = fileDialog.FileName;
-
                     //テクスチャ画像を読み込んで設定する
-                    loadTextureFile(texFilePath, true);
+                    loadTextureFile(fileDialog.FileName, true);
                 };
 
                 //テクスチャー回転
@@ -1755,7 +1738,7 @@ namespace TorraRa
                             Document.TextEntity.TextSetting.Material.Light0.IsBackPosition = savedLight0IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT0_POSITION, false },
+                        new object[] { Logo3DMaterial.INIT_LIGHT0_POSITION, false },
                         Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight1Pos, savedLight1IsBack },
@@ -1771,7 +1754,7 @@ namespace TorraRa
                             Document.TextEntity.TextSetting.Material.Light1.IsBackPosition = savedLight1IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT1_POSITION, false },
+                        new object[] { Logo3DMaterial.INIT_LIGHT1_POSITION, false },
                         Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight2Pos, savedLight2IsBack },
@@ -1787,7 +1770,7 @@ namespace TorraRa
                             Document.TextEntity.TextSetting.Material.Light2.IsBackPosition = savedLight2IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT2_POSITION, false },
+                        new object[] { Logo3DMaterial.INIT_LIGHT2_POSITION, false },
                         Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => new object[] { savedLight3Pos, savedLight3IsBack },
@@ -1803,7 +1786,7 @@ namespace TorraRa
                             Document.TextEntity.TextSetting.Material.Light3.IsBackPosition = savedLight3IsBack;
                             ControlBlock = false;
                         },
-                        new object[] { (PointF)Logo3DMaterial.INIT_LIGHT3_POSITION, false },
+                        new object[] { Logo3DMaterial.INIT_LIGHT3_POSITION, false },
                         Logo3DGLControl.UpdateGLParam.Texture);
                     Document.ModifyParameter(
                         () => Document.TextEntity.TextSetting.Material.Ambient,
@@ -2521,7 +2504,7 @@ namespace TorraRa
                             shadowDirectionCircleArea.UV = Document.TextEntity.TextSetting.Effect.ShadowDirection = savedShadowDirectionPos = (PointF)val;
                             ControlBlock = false;
                         },
-                        (PointF)Logo3DEffect.INIT_SHADOW_DIRECTION);
+                        Logo3DEffect.INIT_SHADOW_DIRECTION);
                     Document.CommandProcessor.EndMultiCommands();
                 };
 
@@ -2584,7 +2567,7 @@ namespace TorraRa
                 ambientColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Ambient;
                 diffuseColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Diffuse;
                 specularColorPickerButton.SelectedColor = Document.TextEntity.TextSetting.Material.Specular;
-                shininessIntegerInput.Value = shininessSlider.Value = (Int32)Logo3DMaterial.GetShininessFrom(Document.TextEntity.TextSetting.Material.Shininess);
+                shininessIntegerInput.Value = shininessSlider.Value = Logo3DMaterial.GetShininessFrom(Document.TextEntity.TextSetting.Material.Shininess);
                 textureInnerPanel.Invalidate();
                 savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree;
                 textureRotateCircleArea.SetUVFromDegree(savedTextureRotateDegree);

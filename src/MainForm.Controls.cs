@@ -1,6 +1,4 @@
-using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using TorraRa.Properties;
 using OpenTK;
 using System;
 using System.Drawing;
@@ -340,7 +338,7 @@ namespace TorraRa
         private void restoreUIButtonItem_Click(object sender, EventArgs e)
         {
             // Rearange glControl
-            glControl.Size = new Size((int)((float)680 * this.ratioX), (int)((float)497 * this.ratioY));
+            glControl.Size = new Size((int)(680 * this.ratioX), (int)(497 * this.ratioY));
 
             // Reload registory data to reset layout on glControl
             this.loadRegistry();
@@ -589,7 +587,7 @@ namespace TorraRa
             characterSpacingDoubleInput.Value = Document.TextEntity.CharacterSpacingOffset = (float)val;
             // The slider is derived from the double input after it is set. Any clamping by the
             // input is then reflected in the slider.
-            characterSpacingSlider.Value = (int)Math.Round((double)characterSpacingDoubleInput.Value * 100);
+            characterSpacingSlider.Value = (int)Math.Round(characterSpacingDoubleInput.Value * 100);
             ControlBlock = false;
         }
 
@@ -597,7 +595,7 @@ namespace TorraRa
         {
             ControlBlock = true;
             rowSpacingDoubleInput.Value = Document.TextEntity.RowSpacingOffset = (float)val;
-            rowSpacingSlider.Value = (int)Math.Round((double)rowSpacingDoubleInput.Value * 100);
+            rowSpacingSlider.Value = (int)Math.Round(rowSpacingDoubleInput.Value * 100);
             ControlBlock = false;
         }
 
@@ -712,7 +710,7 @@ namespace TorraRa
         #endregion
 
         // Horizontal Align
-        private void leftRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void alignLeftButtonItem_Click(object sender, EventArgs e)
         {
             if (Document == null)
             {
@@ -731,7 +729,7 @@ namespace TorraRa
                                      Logo3DTextEntity.HorizontalAlignmentType.Left, Logo3DGLControl.UpdateGLParam.BuildTextPath);
         }
 
-        private void centerRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void alignCenterButtonItem_Click(object sender, EventArgs e)
         {
             if (Document == null)
             {
@@ -748,7 +746,7 @@ namespace TorraRa
                                      Logo3DTextEntity.HorizontalAlignmentType.Center, Logo3DGLControl.UpdateGLParam.BuildTextPath);
         }
 
-        private void rightRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void alignRightButtonItem_Click(object sender, EventArgs e)
         {
             if (Document == null)
             {
@@ -766,7 +764,7 @@ namespace TorraRa
 
         }
 
-        private void justifyRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void alignJustifyButtonItem_Click(object sender, EventArgs e)
         {
             if (Document == null)
             {

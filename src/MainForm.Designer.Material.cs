@@ -1,13 +1,6 @@
 namespace TorraRa
 {
-  using DalvaNo;
-  using DevComponents.DotNetBar;
-  using DevComponents.DotNetBar.Controls;
-  using DevComponents.DotNetBar.Rendering;
-  using System.Collections.Generic;
   using System.Drawing;
-  using System.Drawing.Drawing2D;
-  using System.Drawing.Text;
   using System.Windows.Forms;
 
   public partial class MainForm : Form
@@ -182,20 +175,20 @@ namespace TorraRa
       this.textPropertySuperTabItem.TabFont = new Font("Meiryo UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
       this.textPropertySuperTabItem.Text = "テキスト";
 
-      this.materiaPropertylSuperTabControlPanel.Controls.Add(this.saveMaterialButton);
-      this.materiaPropertylSuperTabControlPanel.Controls.Add(this.materialSettingClearButton);
-      this.materiaPropertylSuperTabControlPanel.Controls.Add(this.presetMaterialButton);
-      this.materiaPropertylSuperTabControlPanel.Controls.Add(this.materialPropertyLayoutControl);
-      this.materiaPropertylSuperTabControlPanel.Dock = DockStyle.Fill;
-      this.materiaPropertylSuperTabControlPanel.Location = new Point(0, 39);
-      this.materiaPropertylSuperTabControlPanel.Name = "materiaPropertylSuperTabControlPanel";
+      this.materialPropertySuperTabControlPanel.Controls.Add(this.saveMaterialButton);
+      this.materialPropertySuperTabControlPanel.Controls.Add(this.materialSettingClearButton);
+      this.materialPropertySuperTabControlPanel.Controls.Add(this.presetMaterialButton);
+      this.materialPropertySuperTabControlPanel.Controls.Add(this.materialPropertyLayoutControl);
+      this.materialPropertySuperTabControlPanel.Dock = DockStyle.Fill;
+      this.materialPropertySuperTabControlPanel.Location = new Point(0, 39);
+      this.materialPropertySuperTabControlPanel.Name = "materialPropertySuperTabControlPanel";
       superTabPanelItemColorTable1.InnerBorder = Color.FromArgb(230, 23, 124);
       superTabPanelItemColorTable1.OuterBorder = Color.FromArgb(230, 23, 124);
       superTabPanelColorTable1.Default = superTabPanelItemColorTable1;
-      this.materiaPropertylSuperTabControlPanel.PanelColor = superTabPanelColorTable1;
-      this.materiaPropertylSuperTabControlPanel.Size = new System.Drawing.Size(300, 575 - 41);
-      this.materiaPropertylSuperTabControlPanel.TabIndex = 2;
-      this.materiaPropertylSuperTabControlPanel.TabItem = this.materiaPropertylSuperTabItem;
+      this.materialPropertySuperTabControlPanel.PanelColor = superTabPanelColorTable1;
+      this.materialPropertySuperTabControlPanel.Size = new System.Drawing.Size(300, 575 - 41);
+      this.materialPropertySuperTabControlPanel.TabIndex = 2;
+      this.materialPropertySuperTabControlPanel.TabItem = this.materialPropertySuperTabItem;
 
       // saveMaterialButton
       this.saveMaterialButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;

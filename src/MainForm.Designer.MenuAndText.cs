@@ -1,17 +1,4 @@
-using DalvaNo;
-using DalvaNo.VelteTia;
-using DevComponents.DotNetBar;
-using DevComponents.Editors;
-using OpenTK;
-using OpenTK.Graphics;
-using OpenTK.Graphics.ES10;
-using OpenTK.Graphics.OpenGL;
-using OpenTK.Input;
-using OpenTK.Platform;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Windows.Forms;
-using System.Xml.Linq;
 
 namespace TorraRa
 {
@@ -93,7 +80,7 @@ namespace TorraRa
             this.rowSpacingLayoutControlItem = new DevComponents.DotNetBar.Layout.LayoutControlItem();
             this.verticalLayoutControlItem = new DevComponents.DotNetBar.Layout.LayoutControlItem();
             this.textPropertySuperTabItem = new DevComponents.DotNetBar.SuperTabItem();
-            this.materiaPropertylSuperTabControlPanel = new DevComponents.DotNetBar.SuperTabControlPanel();
+            this.materialPropertySuperTabControlPanel = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.saveMaterialButton = new DevComponents.DotNetBar.ButtonX();
             this.materialSettingClearButton = new DevComponents.DotNetBar.ButtonX();
             this.presetMaterialButton = new DevComponents.DotNetBar.ButtonX();
@@ -146,7 +133,7 @@ namespace TorraRa
             this.textureRotateControlItem = new DevComponents.DotNetBar.Layout.LayoutControlItem();
             this.textureTranslationLayoutControl = new DevComponents.DotNetBar.Layout.LayoutControlItem();
             this.textureScaleLayoutControlItem = new DevComponents.DotNetBar.Layout.LayoutControlItem();
-            this.materiaPropertylSuperTabItem = new DevComponents.DotNetBar.SuperTabItem();
+            this.materialPropertySuperTabItem = new DevComponents.DotNetBar.SuperTabItem();
             this.geometryPropertySuperTabControlPanel = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.geometrySettingClearButton = new DevComponents.DotNetBar.ButtonX();
             this.geometryPropertyLayoutControl = new DevComponents.DotNetBar.Layout.LayoutControl();
@@ -229,7 +216,7 @@ namespace TorraRa
             ((System.ComponentModel.ISupportInitialize)(this.characterSpacingDoubleInput)).BeginInit();
             this.rowSpacingPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.rowSpacingDoubleInput)).BeginInit();
-            this.materiaPropertylSuperTabControlPanel.SuspendLayout();
+            this.materialPropertySuperTabControlPanel.SuspendLayout();
             this.materialPropertyLayoutControl.SuspendLayout();
             this.light0Panel.SuspendLayout();
             this.light1Panel.SuspendLayout();
@@ -510,7 +497,7 @@ namespace TorraRa
             this.propertySuperTabControl.ControlBox.CloseBox});
             this.propertySuperTabControl.ControlBox.Visible = false;
             this.propertySuperTabControl.Controls.Add(this.textPropertySuperTabControlPanel);
-            this.propertySuperTabControl.Controls.Add(this.materiaPropertylSuperTabControlPanel);
+            this.propertySuperTabControl.Controls.Add(this.materialPropertySuperTabControlPanel);
             this.propertySuperTabControl.Controls.Add(this.geometryPropertySuperTabControlPanel);
             this.propertySuperTabControl.Controls.Add(this.effectPropertySuperTabControlPanel);
             this.propertySuperTabControl.ForeColor = System.Drawing.Color.Black;
@@ -525,7 +512,7 @@ namespace TorraRa
             this.propertySuperTabControl.TabIndex = 0;
             this.propertySuperTabControl.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.textPropertySuperTabItem,
-            this.materiaPropertylSuperTabItem,
+            this.materialPropertySuperTabItem,
             this.effectPropertySuperTabItem,
             this.geometryPropertySuperTabItem});
             superTabLinearGradientColorTable1.Colors = new System.Drawing.Color[] {

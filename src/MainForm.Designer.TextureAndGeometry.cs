@@ -1,18 +1,4 @@
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
-using OpenTK.Graphics.OpenGL;
-using TorraRa.Properties;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using OpenTK;
-using OpenTK.Graphics;
-using System.CodeDom.Compiler;
-using Microsoft.CSharp;
-using System.Security.Policy;
-using System.Runtime.CompilerServices;
-using System.ComponentModel.Design.Serialization;
 
 namespace TorraRa
 {
@@ -301,11 +287,11 @@ namespace TorraRa
             this.textureScaleLayoutControlItem.TextLineAlignment = DevComponents.DotNetBar.Layout.eTextLineAlignment.Middle;
             this.textureScaleLayoutControlItem.Width = 100;
             this.textureScaleLayoutControlItem.WidthType = DevComponents.DotNetBar.Layout.eLayoutSizeType.Percent;
-            this.materiaPropertylSuperTabItem.AttachedControl = this.materiaPropertylSuperTabControlPanel;
-            this.materiaPropertylSuperTabItem.GlobalItem = false;
-            this.materiaPropertylSuperTabItem.Name = "materiaPropertylSuperTabItem";
-            this.materiaPropertylSuperTabItem.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Default;
-            this.materiaPropertylSuperTabItem.SelectedTabFont = new System.Drawing.Font("Meiryo UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.materialPropertySuperTabItem.AttachedControl = this.materialPropertySuperTabControlPanel;
+            this.materialPropertySuperTabItem.GlobalItem = false;
+            this.materialPropertySuperTabItem.Name = "materialPropertySuperTabItem";
+            this.materialPropertySuperTabItem.PredefinedColor = DevComponents.DotNetBar.eTabItemColor.Default;
+            this.materialPropertySuperTabItem.SelectedTabFont = new System.Drawing.Font("Meiryo UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             backgroundGradientColorTable43.Colors = new System.Drawing.Color[] {
         System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(23)))), ((int)(((byte)(124)))))};
             itemColorState30.Background = backgroundGradientColorTable43;
@@ -332,9 +318,9 @@ namespace TorraRa
             itemColorState33.Text = System.Drawing.Color.White;
             superTabColorStates5.SelectedMouseOver = itemColorState33;
             colorTable15.Default = superTabColorStates5;
-            this.materiaPropertylSuperTabItem.TabColor = colorTable15;
-            this.materiaPropertylSuperTabItem.TabFont = new System.Drawing.Font("Meiryo UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.materiaPropertylSuperTabItem.Text = "マテリアル";
+            this.materialPropertySuperTabItem.TabColor = colorTable15;
+            this.materialPropertySuperTabItem.TabFont = new System.Drawing.Font("Meiryo UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.materialPropertySuperTabItem.Text = "マテリアル";
             this.geometryPropertySuperTabControlPanel.Controls.Add(this.geometrySettingClearButton);
             this.geometryPropertySuperTabControlPanel.Controls.Add(this.geometryPropertyLayoutControl);
             this.geometryPropertySuperTabControlPanel.Dock = System.Windows.Forms.DockStyle.Fill;

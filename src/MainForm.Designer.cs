@@ -165,7 +165,7 @@ namespace TorraRa
             ((System.ComponentModel.ISupportInitialize)(this.characterSpacingDoubleInput)).EndInit();
             this.rowSpacingPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.rowSpacingDoubleInput)).EndInit();
-            this.materiaPropertylSuperTabControlPanel.ResumeLayout(false);
+            this.materialPropertySuperTabControlPanel.ResumeLayout(false);
             this.materialPropertyLayoutControl.ResumeLayout(false);
             this.light0Panel.ResumeLayout(false);
             this.light1Panel.ResumeLayout(false);

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar;
 using System;
 using System.IO;
 using System.Reflection;
@@ -29,15 +28,13 @@ namespace TorraRa
 			// The handler is attached only when none is set, so an existing one is never replaced.
 			if (Document.CommandProcessor.UpdateCommandProcess == null)
 			{
-				Document.CommandProcessor.UpdateCommandProcess = (Action)(() =>
+				Document.CommandProcessor.UpdateCommandProcess = () =>
 				{
-					Document.DocumentFilePath.Equals(string.Empty);
-					Document.DocumentName.Equals(string.Empty);
 					Text = Document.DocumentName.Equals(string.Empty) ? asmTitle.Title : Document.DocumentName + " - " + asmTitle!.Title;
 
 					undoCommand.Enabled = Document.CommandProcessor.CanUndo();
 					redoCommand.Enabled = Document.CommandProcessor.CanRedo();
-				});
+				};
 			}
 
 			Document.CommandProcessor.UpdateCommand();

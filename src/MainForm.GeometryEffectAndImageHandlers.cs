@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using System.Diagnostics.CodeAnalysis;
-
-using OpenTK;
-using OpenTK.Graphics.OpenGL;
 
 namespace TorraRa
 {
@@ -40,7 +36,7 @@ namespace TorraRa
 			this.savedShadowDirectionPos = Document.TextEntity.TextSetting.Effect.ShadowDirection;
 		}
 
-		private void resetEffectButton_Click(object o, EventArgs e)
+		private void effectSetttingClearButton_Click(object o, EventArgs e)
 		{
 			if (Document != null && !ControlBlock)
 			{
@@ -48,10 +44,10 @@ namespace TorraRa
 				// undo as a single step. Every ModifyParameter call for this reset must stay
 				// inside the pair.
 				Document.CommandProcessor.BeginMultiCommands();
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.Alpha, new Action<object>(ChangeAlpha), Logo3DEffect.INIT_ALPHA);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.UseShadow, new Action<object>(ChangeUseShadow), Logo3DEffect.INIT_USE_SHADOW);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowColor, new Action<object>(ChangeShadowColor), Logo3DEffect.INIT_SHADOW_COLOR);
-				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowBlurDiameter, new Action<object>(ChangeShadowBlurDiameter), Logo3DEffect.INIT_SHADOW_BLUR_DIAMETER);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.Alpha, ChangeAlpha, Logo3DEffect.INIT_ALPHA);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.UseShadow, ChangeUseShadow, Logo3DEffect.INIT_USE_SHADOW);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowColor, ChangeShadowColor, Logo3DEffect.INIT_SHADOW_COLOR);
+				Document.ModifyParameter(() => Document.TextEntity.TextSetting.Effect.ShadowBlurDiameter, ChangeShadowBlurDiameter, Logo3DEffect.INIT_SHADOW_BLUR_DIAMETER);
 				// The shadow direction reuses the same three-way setter as the UV handler, so its
 				// undo restores the control position as well as the effect.
 				Document.ModifyParameter(() => this.savedShadowDirectionPos, val => this.savedShadowDirectionPos = Document.TextEntity.TextSetting.Effect.ShadowDirection = this.shadowDirectionCircleArea.UV = (PointF)val, Logo3DEffect.INIT_SHADOW_DIRECTION);
@@ -59,7 +55,7 @@ namespace TorraRa
 			}
 		}
 
-		private void viewResetButton_Click(object o, EventArgs e)
+		private void newDocumentCommand_Executed(object o, EventArgs e)
 		{
 			if (confirmDocumentModified())
 			{
@@ -90,12 +86,12 @@ namespace TorraRa
 				bool isTransparent = true;
 				int width = 1024;
 				int height = 960;
-				bool keepsAspect = true;
+				bool fit = true;
 				string format = "png";
-				imageSaveForm.SetParam(isCurrent, isTransparent, width, height, keepsAspect, format);
+				imageSaveForm.SetParam(isCurrent, isTransparent, width, height, fit, format);
 				if (imageSaveForm.ShowDialog() == DialogResult.OK)
 				{
-					imageSaveForm.GetParam(out isCurrent, out isTransparent, out width, out height, out keepsAspect, out format);
+					imageSaveForm.GetParam(out isCurrent, out isTransparent, out width, out height, out fit, out format);
 					SaveFileDialog saveFileDialog = new SaveFileDialog();
 					// The filter and the encoder follow the chosen format. For any other format
 					// string no filter is set. GDI+ has no EMF or WMF encoder, so those stay PNG.
@@ -131,7 +127,7 @@ namespace TorraRa
 					if (saveFileDialog.ShowDialog() == DialogResult.OK)
 					{
 						Bitmap image = null;
-						// The current size ignores keepsAspect and uses the control's own width
+						// The current size ignores fit and uses the control's own width
 						// and height.
 						if (isCurrent)
 						{
@@ -139,7 +135,7 @@ namespace TorraRa
 						}
 						else
 						{
-							image = this.glControl.SaveImage(width, height, keepsAspect, isTransparent);
+							image = this.glControl.SaveImage(width, height, fit, isTransparent);
 						}
 						using (Graphics graphics = Graphics.FromImage(image))
 						{
@@ -207,8 +203,8 @@ namespace TorraRa
 			textTextBox.Text = Document != null ? Document.TextEntity.Text : Logo3DTextEntity.INIT_TEXT;
 			setTextBoxFont();
 			setFontComboBox();
-			fontBoldButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontBold : false;
-			fontItalicButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontItalic : false;
+			fontBoldButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontBold : Logo3DTextSetting.INIT_FONT_BOLD;
+			fontItalicButtonItem.Checked = Document != null ? Document.TextEntity.TextSetting.FontItalic : Logo3DTextSetting.INIT_FONT_ITALIC;
 			setAlignRadioButtons();
 			characterSpacingDoubleInput.Value = Document != null ? Document.TextEntity.CharacterSpacingOffset : Logo3DTextEntity.INIT_CHAR_SPACING;
 			// Sliders hold integers at a 100x scale of the double input. For example, 0.25 maps to
@@ -216,7 +212,7 @@ namespace TorraRa
 			characterSpacingSlider.Value = (int)Math.Round(characterSpacingDoubleInput.Value * 100);
 			rowSpacingDoubleInput.Value = Document != null ? Document.TextEntity.RowSpacingOffset : Logo3DTextEntity.INIT_ROW_SPACING;
 			rowSpacingSlider.Value = (int)Math.Round(rowSpacingDoubleInput.Value * 100);
-			verticalSwitchButton.Value = Document != null ? Document.TextEntity.IsVertical : false;
+			verticalSwitchButton.Value = Document != null ? Document.TextEntity.IsVertical : Logo3DTextEntity.INIT_IS_VERTICAL;
 			light0SwitchButton.Value = Document != null ? Document.TextEntity.TextSetting.Material.UseLight0 : Logo3DMaterial.INIT_USE_LIGHT0;
 			light1SwitchButton.Value = Document != null ? Document.TextEntity.TextSetting.Material.UseLight1 : Logo3DMaterial.INIT_USE_LIGHT1;
 			light2SwitchButton.Value = Document != null ? Document.TextEntity.TextSetting.Material.UseLight2 : Logo3DMaterial.INIT_USE_LIGHT2;

@@ -145,7 +145,7 @@ namespace TorraRa {
         /// and savedLight0IsBack rather than from the material, because the canvas has already
         /// moved when this event fires.
         /// </summary>
-        private void light0CircleArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void light0CircleArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             COCircleAreaControl canvas = sender as COCircleAreaControl;
             if (Document == null || canvas == null) {
                 return ;
@@ -163,7 +163,7 @@ namespace TorraRa {
             this.savedLight0IsBack = Document.TextEntity.TextSetting.Material.Light0.IsBackPosition ;
         }
 
-        private void light1CircleArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void light1CircleArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             COCircleAreaControl canvas = sender as COCircleAreaControl;
             if (Document == null || canvas == null) {
                 return ;
@@ -176,7 +176,7 @@ namespace TorraRa {
             this.savedLight1IsBack = Document.TextEntity.TextSetting.Material.Light1.IsBackPosition ;
         }
 
-        private void light2CircleArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void light2CircleArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             COCircleAreaControl canvas = sender as COCircleAreaControl;
             if (Document == null || canvas == null) {
                 return ;
@@ -189,7 +189,7 @@ namespace TorraRa {
             this.savedLight2IsBack = Document.TextEntity.TextSetting.Material.Light2.IsBackPosition ;
         }
 
-        private void light3CircleArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void light3CircleArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             COCircleAreaControl canvas = sender as COCircleAreaControl;
             if (Document == null || canvas == null) {
                 return ;
@@ -202,7 +202,7 @@ namespace TorraRa {
             this.savedLight3IsBack = Document.TextEntity.TextSetting.Material.Light3.IsBackPosition ;
         }
 
-        private void textureMixPanel_DragDrop (object sender, DragEventArgs e) {
+        private void texturePanel_DragDrop (object sender, DragEventArgs e) {
             // Only the file-drop format is handled; other dragged data is ignored.
             if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
                 var filePaths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
@@ -220,7 +220,7 @@ namespace TorraRa {
 
         }
 
-        private void selectTextureButton_Click (object sender, EventArgs e) {
+        private void texturePresetButton_Click (object sender, EventArgs e) {
             if (Document == null) {
                 return ;
             }
@@ -246,7 +246,7 @@ namespace TorraRa {
             }
         }
 
-        private void loadTextureButton_Click (object sender, EventArgs e) {
+        private void textureFileBrowseButton_Click (object sender, EventArgs e) {
             var openDlg = new OpenFileDialog();
             openDlg.Filter = "すべての画像ファイル(*.bmp,*.gif,*.jpg,*.jpeg,*.tif,*.tiff,*.png,*.emf,*.wmf)|*.bmp;*.gif;*.jpg;*.jpeg;*.tif;*.tiff;*.png;*.emf;*.wmf";
             if (openDlg.ShowDialog() == DialogResult.OK) {
@@ -254,7 +254,7 @@ namespace TorraRa {
             }
         }
 
-        private void textureRotateCircleArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void textureRotateCircleArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             if (Document == null) {
                 return ;
             }
@@ -269,7 +269,7 @@ namespace TorraRa {
             // Refreshed after recording so the next change starts from this angle.
             this.savedTextureRotateDegree = Document.TextEntity.TextSetting.Material.TextureRotationDegree ;
         }
-        private void textureTranslationSquareArea_PositionChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
+        private void textureTranslationSquareArea_UVChanged (object sender, DalvaNo.VelteTia.COAreaControl.COUVChangeEventArgs e) {
             if (Document == null) {
                 return ;
             }
@@ -283,7 +283,7 @@ namespace TorraRa {
             this.savedTextureTranslation = Document.TextEntity.TextSetting.Material.TextureTranslation ;
         }
 
-        private void clearTextureButton_Click (object sender, EventArgs e) {
+        private void textureClearButton_Click (object sender, EventArgs e) {
             // Image, rotation, translation and scaling are cleared as one undo step.
             Document.CommandProcessor.BeginMultiCommands();
             Document.ModifyParameter(() => { return Document.TextEntity.TextSetting.Material.TextureImage; }, val => { ChangeTexture(val); }, null, Logo3DGLControl.UpdateGLParam.Texture | Logo3DGLControl.UpdateGLParam.TextureProjection);
@@ -300,7 +300,7 @@ namespace TorraRa {
         /// <summary>
         /// Grouped so the full lighting, material and texture reset is undone in one step.
         /// </summary>
-        private void useLightButton_CheckedChanged (object sender, EventArgs e) {
+        private void materialSettingClearButton_Click (object sender, EventArgs e) {
             if (Document == null || ControlBlock) {
                 return ;
             }

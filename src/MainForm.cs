@@ -2,12 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using OpenTK;
-using OpenTK.Graphics;
-using OpenTK.Graphics.OpenGL;
-
-using DevComponents.DotNetBar;
-using TorraRa.Properties;
 using System.Reflection;
 
 namespace TorraRa
@@ -69,8 +63,8 @@ namespace TorraRa
         private DevComponents.DotNetBar.SuperTabItem geometryPropertySuperTabItem;
         private DevComponents.DotNetBar.SuperTabControlPanel effectPropertySuperTabControlPanel;
         private DevComponents.DotNetBar.SuperTabItem effectPropertySuperTabItem;
-        private DevComponents.DotNetBar.SuperTabControlPanel materiaPropertylSuperTabControlPanel;
-        private DevComponents.DotNetBar.SuperTabItem materiaPropertylSuperTabItem;
+        private DevComponents.DotNetBar.SuperTabControlPanel materialPropertySuperTabControlPanel;
+        private DevComponents.DotNetBar.SuperTabItem materialPropertySuperTabItem;
         private DevComponents.DotNetBar.Layout.LayoutControl textPropertyLayoutControl;
         private DevComponents.DotNetBar.Controls.TextBoxX textTextBox;
         private DevComponents.DotNetBar.Layout.LayoutControlItem textLayoutControlItem;
@@ -261,8 +255,8 @@ namespace TorraRa
             {
                 // 96 DPI is the Windows baseline, so the ratio is 1.0 at 100% scaling; for example
                 // 144 DPI gives 144 / 96 = 1.5, which callers multiply into pixel sizes.
-                ratioX = (float)g.DpiX / 96;
-                ratioY = (float)g.DpiY / 96;
+                ratioX = g.DpiX / 96;
+                ratioY = g.DpiY / 96;
             }
         }
 
