@@ -6,7 +6,7 @@ namespace TorraRa
     public partial class ImageSaveForm : Form
     {
         //============================================================
-        //        Constractor
+        //        Constructor
         //============================================================
         public ImageSaveForm()
         {
@@ -61,7 +61,7 @@ namespace TorraRa
 
         public void GetParam(
             out bool currentViewSave,
-            out bool backgorundTransparent,
+            out bool backgroundTransparent,
             out int width,
             out int height,
             out bool fit,
@@ -70,7 +70,7 @@ namespace TorraRa
             currentViewSave = currentViewSaveRadioButton.Checked;
             // A disabled transparency box keeps its checked state, so jpg is filtered here too and
             // always reports an opaque background.
-            backgorundTransparent = imageTypeComboBox.Text != "jpg" && backgroundTransparentCheckBox.Checked;
+            backgroundTransparent = imageTypeComboBox.Text != "jpg" && backgroundTransparentCheckBox.Checked;
             width = widthIntegerInput.Value;
             height = heightIntegerInput.Value;
             fit = fitViewCheckBox.Checked;

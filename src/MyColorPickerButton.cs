@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using Poet = DevComponents.DotNetBar.Controls;
 
 namespace TorraRa
 {
@@ -13,7 +12,7 @@ namespace TorraRa
     /// </summary>
     public class MyColorPickerButton : ColorPickerButton
     {
-        public MyColorPickerButton() : base()
+        public MyColorPickerButton()
         {
             this.FocusCuesEnabled = false; // フォーカス時の点線枠をなしにする
 
@@ -23,21 +22,19 @@ namespace TorraRa
 
         protected void setButtonImage()
         {
-            float fWidthRatio, fHightRatio;
-            MainForm.GetDPIRatio(this, out fWidthRatio, out fHightRatio);
+            float fWidthRatio, fHeightRatio;
+            MainForm.GetDPIRatio(this, out fWidthRatio, out fHeightRatio);
 
             // Leaves 24 px of width and 8 px of height for the drop-down arrow and padding, then
             // divides by the DPI ratio; e.g. width 64 at ratio 1.25 gives a 32 px wide bitmap. A
             // button too small for that still gets a bitmap of at least 1 x 1 px, since a bitmap
             // can't be empty.
-            Bitmap bmp = new Bitmap(Math.Max(1, (int)((base.Width - 24) / fWidthRatio)), Math.Max(1, (int)((base.Height - 8) / fHightRatio)));
+            Bitmap bmp = new Bitmap(Math.Max(1, (int)((base.Width - 24) / fWidthRatio)), Math.Max(1, (int)((base.Height - 8) / fHeightRatio)));
             using (var g = Graphics.FromImage(bmp))
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
-                Pen pen;
-
-                pen = new Pen(Color.Black);
+                Pen pen = new Pen(Color.Black);
 
                 // An empty colour means none is set, shown as a white box with a cross.
                 if (SelectedColor == Color.Empty)
