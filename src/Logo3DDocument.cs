@@ -176,7 +176,7 @@ namespace TorraRa
                 isAllGood = false;
             }
 
-            if (isAllGood == true)
+            if (isAllGood)
             {
                 // Only a save that succeeded with marking requested updates the command
                 // processor's dirty state. A null processor, as in a copied document, skips the
@@ -224,7 +224,7 @@ namespace TorraRa
         {
             // One method handles both directions: isStoring true writes properties into a new
             // child node, false reads them back from it.
-            if (isStoring == true)
+            if (isStoring)
             {
                 // 再現ノードの落とし込み先になるドキュメント ノードを作る
                 XElement docElem = new XElement("document");

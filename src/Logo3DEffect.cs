@@ -1,9 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Drawing.Text;
-
-using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace TorraRa
@@ -78,11 +74,11 @@ namespace TorraRa
         /// <param name="isStoring">true:書きだしモード/false:読み込みモード</param>
         public void XMLSerialize(XElement element, bool isStoring)
         {
-            if (isStoring == true)
+            if (isStoring)
             {
                 element.SetAttributeValue("alpha", this.Alpha);
                 // Booleans are stored as 1 or 0. On read, any nonzero integer counts as true.
-                element.SetAttributeValue("useshadow", this.UseShadow == true ? 1 : 0);
+                element.SetAttributeValue("useshadow", this.UseShadow ? 1 : 0);
                 element.SetAttributeValue("shadowdirx", this.ShadowDirection.X);
                 element.SetAttributeValue("shadowdiry", this.ShadowDirection.Y);
                 element.SetAttributeValue("shadowblurdia", this.ShadowBlurDiameter);
@@ -107,7 +103,7 @@ namespace TorraRa
                 if (attribute != null)
                 {
                     if (int.TryParse(attribute.Value, out iVal))
-                    { this.UseShadow = ((iVal == 0) ? false : true); }
+                    { this.UseShadow = iVal != 0; }
                 }
 
                 float fVal = 0.0f;

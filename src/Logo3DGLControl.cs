@@ -169,24 +169,22 @@ namespace TorraRa
 
 
 			float fovy = (float)(Math.PI * MainForm.Document.VerticalFovyDegree / 180.0);
-			float fovx = 0.5f * fovy;
-			// alpha is the horizontal half-angle: tan(alpha) = tan(fovy/2) * Width / Height. For
-			// fovy 60° on 1600×900, 0.577 becomes about 1.026, so alpha is about 45.7°.
-			float alpha = (float)Math.Atan((float)Math.Tan(fovx) * Width / Height);
-			// coshx holds the sine and sinhx the cosine of the vertical half-angle; coshy and
-			// sinhy hold the same for alpha, and the divisions below use them in that sense.
-			float coshx = (float)Math.Sin(fovx);
-			float sinhx = (float)Math.Cos(fovx);
-			float coshy = (float)Math.Sin(alpha);
-			float sinhy = (float)Math.Cos(alpha);
+			float halfFovy = 0.5f * fovy;
+			// halfFovx is the horizontal half-angle: tan(halfFovx) = tan(fovy/2) * Width / Height.
+			// For fovy 60° on 1600×900, 0.577 becomes about 1.026, so halfFovx is about 45.7°.
+			float halfFovx = (float)Math.Atan((float)Math.Tan(halfFovy) * Width / Height);
+			float sinHalfFovy = (float)Math.Sin(halfFovy);
+			float cosHalfFovy = (float)Math.Cos(halfFovy);
+			float sinHalfFovx = (float)Math.Sin(halfFovx);
+			float cosHalfFovx = (float)Math.Cos(halfFovx);
 
 			// Outward normals of the bottom, top, left and right frustum planes in camera space;
 			// the largest dot product of a corner with each gives how far the box reaches along
 			// it.
-			Vector3 ynperp = new Vector3(0.0f, -sinhx, coshx);
-			Vector3 ypperp = new Vector3(0.0f, sinhx, coshx);
-			Vector3 xnperp = new Vector3(-sinhy, 0.0f, coshy);
-			Vector3 xpperp = new Vector3(sinhy, 0.0f, coshy);
+			Vector3 ynperp = new Vector3(0.0f, -cosHalfFovy, sinHalfFovy);
+			Vector3 ypperp = new Vector3(0.0f, cosHalfFovy, sinHalfFovy);
+			Vector3 xnperp = new Vector3(-cosHalfFovx, 0.0f, sinHalfFovx);
+			Vector3 xpperp = new Vector3(cosHalfFovx, 0.0f, sinHalfFovx);
 			Quaternion cameraRot = view.Inverted().ExtractRotation(true);
 			// How far the box reaches toward the camera along its viewing axis; the camera must
 			// sit at least NEAR_CLIP beyond this.
@@ -202,9 +200,9 @@ namespace TorraRa
 			// the near clip past the box's reach toward the camera, so the tighter axis touches
 			// its frustum edges.
 			return Vector3.Transform(new Vector3(
-				0.5f * (xp - xn) / sinhy,
-				0.5f * (yp - yn) / sinhx,
-				COMathUtils.Max(new float[]{0.5f * (xn + xp) / coshy, 0.5f * (yp + yn) / coshx, NearClipRoom + NEAR_CLIP})), cameraRot);
+				0.5f * (xp - xn) / cosHalfFovx,
+				0.5f * (yp - yn) / cosHalfFovy,
+				COMathUtils.Max(0.5f * (xn + xp) / sinHalfFovx, 0.5f * (yp + yn) / sinHalfFovy, NearClipRoom + NEAR_CLIP)), cameraRot);
 		}
 
 		/// <summary>
@@ -254,7 +252,7 @@ namespace TorraRa
 			//描かれた画像の取得
 			Bitmap image = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			BitmapData pixels = image.LockBits(
-				new Rectangle(0, 0, image.Width, image.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+				new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			// render ends with SwapBuffers, so the finished frame is in the front buffer.
 			// Format32bppArgb is stored as B, G, R, A bytes, matching Bgra.
 			GL.ReadBuffer(ReadBufferMode.Front);
@@ -311,21 +309,21 @@ namespace TorraRa
 			int[] res = new int[1];
 			GL.GetShader(vertexShader, ShaderParameter.CompileStatus, out res[0]);
 			// A failed compile or link throws with the driver's log.
-			if(res[0] == 0) throw new System.ApplicationException(GL.GetShaderInfoLog(vertexShader));
+			if(res[0] == 0) throw new ApplicationException(GL.GetShaderInfoLog(vertexShader));
 
 			//フラグメントシェーダ
 			fragmentShader = GL.CreateShader(ShaderType.FragmentShader);
 			GL.ShaderSource(fragmentShader, Properties.Resources.default_frag);
 			GL.CompileShader(fragmentShader);
 			GL.GetShader(fragmentShader, ShaderParameter.CompileStatus, out res[0]);
-			if(res[0] == 0) throw new System.ApplicationException(GL.GetShaderInfoLog(fragmentShader));
+			if(res[0] == 0) throw new ApplicationException(GL.GetShaderInfoLog(fragmentShader));
 
 
 			//プログラムオブジェクト作成
 			shaderProgram = GL.CreateProgram();
 			//attribute変数の利用位置指定
 			GL.BindAttribLocation(shaderProgram, 0, "VertexPosition");
-			GL.BindAttribLocation(shaderProgram, 1, "VertexColor");
+			GL.BindAttribLocation(shaderProgram, 1, "VertexNormal");
 			//プログラムオブジェクトにシェーダをアタッチする
 			GL.AttachShader(shaderProgram, vertexShader);
 			GL.AttachShader(shaderProgram, fragmentShader);
@@ -335,7 +333,7 @@ namespace TorraRa
 			//プログラムオブジェクトをリンク
 			GL.LinkProgram(shaderProgram);
 			GL.GetProgram(shaderProgram, GetProgramParameterName.LinkStatus, out res[0]);
-			if(res[0] == 0) throw new System.ApplicationException(GL.GetProgramInfoLog(shaderProgram));
+			if(res[0] == 0) throw new ApplicationException(GL.GetProgramInfoLog(shaderProgram));
 			GL.UseProgram(shaderProgram);
 
 			//その他の設定
@@ -354,7 +352,7 @@ namespace TorraRa
 			GL.ActiveTexture(TextureUnit.Texture0);
 			GL.BindTexture(TextureTarget.Texture2D, depthTexture);
 			GL.TexImage2D(TextureTarget.Texture2D, 0, PixelInternalFormat.DepthComponent, SHADOW_MAP_WIDTH, SHADOW_MAP_HEIGHT, 0,//Depthテクスチャ
-				OpenTK.Graphics.OpenGL.PixelFormat.DepthComponent, PixelType.UnsignedByte, System.IntPtr.Zero);
+				OpenTK.Graphics.OpenGL.PixelFormat.DepthComponent, PixelType.UnsignedByte, IntPtr.Zero);
 			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
 			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
 			GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)TextureWrapMode.ClampToBorder);
@@ -593,7 +591,7 @@ namespace TorraRa
 
 			GL.Viewport(0, 0, Width, Height);
 			float fovy = (float)(Math.PI * MainForm.Document.VerticalFovyDegree / 180.0);
-			projection = Matrix4.CreatePerspectiveFieldOfView(fovy, (float)Width / (float)Height, NEAR_CLIP, FAR_CLIP);
+			projection = Matrix4.CreatePerspectiveFieldOfView(fovy, (float)Width / Height, NEAR_CLIP, FAR_CLIP);
 
 			modifyView();
 		}
@@ -623,8 +621,8 @@ namespace TorraRa
 
 			// With row vectors the Y rotation is applied before the X rotation; the values are
 			// taken as radians.
-			model = Matrix4.CreateRotationY((float)MainForm.Document.TextEntity.TextSetting.Geometry.RotationY)
-				* Matrix4.CreateRotationX((float)MainForm.Document.TextEntity.TextSetting.Geometry.RotationX);
+			model = Matrix4.CreateRotationY(MainForm.Document.TextEntity.TextSetting.Geometry.RotationY)
+				* Matrix4.CreateRotationX(MainForm.Document.TextEntity.TextSetting.Geometry.RotationX);
 		}
 
 		/// <summary>
@@ -673,21 +671,21 @@ namespace TorraRa
 				MainForm.Document.TextEntity.TextSetting.Material.TextureTranslation.Y - 0.5f,
 				0.0f);
 
-			Matrix4 rotate = Matrix4.CreateRotationZ(-(Single)Math.PI * MainForm.Document.TextEntity.TextSetting.Material.TextureRotationDegree / 180.0f);
+			Matrix4 rotate = Matrix4.CreateRotationZ(-(float)Math.PI * MainForm.Document.TextEntity.TextSetting.Material.TextureRotationDegree / 180.0f);
 
 			// Positive scaling shrinks the factor and negative grows it, meeting at 1 for 0: 10
 			// gives 1/(9+1) = 0.1, -10 gives 9+1 = 10.
-			float par = MainForm.Document.TextEntity.TextSetting.Material.TextureScaling >= 0 ?
+			float scaleFactor = MainForm.Document.TextEntity.TextSetting.Material.TextureScaling >= 0 ?
 				1.0f / (9.0f * MainForm.Document.TextEntity.TextSetting.Material.TextureScaling / 10.0f + 1.0f) :
 				-9.0f * MainForm.Document.TextEntity.TextSetting.Material.TextureScaling / 10.0f + 1.0f;
-			Matrix4 scale = Matrix4.CreateScale(par, par, 1.0f);
+			Matrix4 scale = Matrix4.CreateScale(scaleFactor, scaleFactor, 1.0f);
 
 			// A fixed view, not the camera's, so the image does not follow camera moves; the
 			// aspect ratio is the size at call time.
-			Matrix4 view = Matrix4.LookAt(new Vector3(0.0f, 0.0f, 2.0f), new Vector3(0.0f, 0.0f, 0.0f), new Vector3(0.0f, 1.0f, 0.0f));//上向きのy軸はWindowに対して真上のy軸
-			Matrix4 proj = Matrix4.CreatePerspectiveFieldOfView((float)(Math.PI * MainForm.Document.VerticalFovyDegree / 180.0), (float)Width / (float)Height, NEAR_CLIP, FAR_CLIP);
+			Matrix4 projectorView = Matrix4.LookAt(new Vector3(0.0f, 0.0f, 2.0f), new Vector3(0.0f, 0.0f, 0.0f), new Vector3(0.0f, 1.0f, 0.0f));//上向きのy軸はWindowに対して真上のy軸
+			Matrix4 proj = Matrix4.CreatePerspectiveFieldOfView((float)(Math.PI * MainForm.Document.VerticalFovyDegree / 180.0), (float)Width / Height, NEAR_CLIP, FAR_CLIP);
 
-			textureProjection = translate * rotate * scale * view * proj;
+			textureProjection = translate * rotate * scale * projectorView * proj;
 		}
 		#endregion
 

@@ -1,10 +1,6 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-
-using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace TorraRa
@@ -183,13 +179,13 @@ namespace TorraRa
         /// <param name="isStoring">true:書きだしモード/false:読み込みモード</param>
         public void XMLSerialize(XElement element, bool isStoring)
         {
-            if (isStoring == true)
+            if (isStoring)
             {
                 // Rotations are written in radians. They are read back with invariant-culture float
                 // parsing, the same way as the camera position.
                 element.SetAttributeValue("rotx", this.RotationX);
                 element.SetAttributeValue("roty", this.RotationY);
-                element.SetAttributeValue("usebevel", this.UseBevel == true ? 1 : 0);
+                element.SetAttributeValue("usebevel", this.UseBevel ? 1 : 0);
                 element.SetAttributeValue("beveltype", (int)this.BevelType);
                 element.SetAttributeValue("beveldistance", this.BevelDistance);
                 element.SetAttributeValue("beveloffs", this.BevelOffset);
@@ -197,7 +193,7 @@ namespace TorraRa
                 element.SetAttributeValue("boldness", this.Boldness);
                 element.SetAttributeValue("smoothdeg", this.SmoothingDegree);
                 element.SetAttributeValue("fineness", this.Fineness);
-                element.SetAttributeValue("flatshading", this.FlatShading == true ? 1 : 0);
+                element.SetAttributeValue("flatshading", this.FlatShading ? 1 : 0);
             }
             else
             {
@@ -220,7 +216,7 @@ namespace TorraRa
                 if (attribute != null)
                 {
                     if (int.TryParse(attribute.Value, out iVal))
-                    { this.UseBevel = ((iVal == 0) ? false : true); }
+                    { this.UseBevel = iVal != 0; }
                 }
                 attribute = element.Attribute("beveltype");
                 if (attribute != null)
@@ -273,7 +269,7 @@ namespace TorraRa
                     // Unlike the effect's shadow direction, each field here keeps its current
                     // value when the attribute is missing or does not parse.
                     if (int.TryParse(attribute.Value, out iVal))
-                    { this.FlatShading = ((iVal == 0) ? false : true); }
+                    { this.FlatShading = iVal != 0; }
                 }
             }
         }

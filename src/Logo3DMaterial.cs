@@ -50,13 +50,13 @@ namespace TorraRa {
                 // Any non-zero value counts as true. When the attribute is absent, the current
                 // flag is left as it is.
                 if(attr != null && int.TryParse(attr.Value, out i)) {
-                    IsBackPosition = (i == 0) ? false : true;
+                    IsBackPosition = i != 0;
                 }
 
                 attr = element.Attribute("intensity");
                 if(attr != null) {
                     int argb = -1;
-                    if(int.TryParse(attr.Value, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb)) {
+                    if(int.TryParse(attr.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb)) {
                         Intensity = Color.FromArgb(argb);
                     }
                 }
@@ -210,7 +210,7 @@ namespace TorraRa {
                 attr = element.Attribute("uselight0");
                 int tmpint = 0;
                 if(attr != null && int.TryParse(attr.Value, out tmpint)) {
-                    UseLight0 = (tmpint == 0) ? false : true;
+                    UseLight0 = tmpint != 0;
                 }
                 XElement lightEle = element.Element("light0");
                 if(lightEle != null) {
@@ -219,7 +219,7 @@ namespace TorraRa {
 
                 attr = element.Attribute("uselight1");
                 if(attr != null && int.TryParse(attr.Value, out tmpint)) {
-                    UseLight1 = (tmpint == 0) ? false : true;
+                    UseLight1 = tmpint != 0;
                 }
                 lightEle = element.Element("light1");
                 if(lightEle != null) {
@@ -228,7 +228,7 @@ namespace TorraRa {
 
                 attr = element.Attribute("uselight2");
                 if(attr != null && int.TryParse(attr.Value, out tmpint)) {
-                    UseLight2 = (tmpint == 0) ? false : true;
+                    UseLight2 = tmpint != 0;
                 }
                 lightEle = element.Element("light2");
                 if(lightEle != null) {
@@ -237,7 +237,7 @@ namespace TorraRa {
 
                 attr = element.Attribute("uselight3");
                 if(attr != null && int.TryParse(attr.Value, out tmpint)) {
-                    UseLight3 = (tmpint == 0) ? false : true;
+                    UseLight3 = tmpint != 0;
                 }
                 lightEle = element.Element("light3");
                 if(lightEle != null) {
@@ -247,15 +247,15 @@ namespace TorraRa {
                 attr = element.Attribute("ambient");
                 // Colours use the same hex ARGB format as the light intensity, so alpha
                 // round-trips.
-                if(attr != null && int.TryParse(attr.Value, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
+                if(attr != null && int.TryParse(attr.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
                     Ambient = Color.FromArgb(tmpint);
                 }
                 attr = element.Attribute("diffuse");
-                if(attr != null && int.TryParse(attr.Value, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
+                if(attr != null && int.TryParse(attr.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
                     Diffuse = Color.FromArgb(tmpint);
                 }
                 attr = element.Attribute("specular");
-                if(attr != null && int.TryParse(attr.Value, System.Globalization.NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
+                if(attr != null && int.TryParse(attr.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmpint)) {
                     Specular = Color.FromArgb(tmpint);
                 }
                 float tmpfloat = 0f;

@@ -1,18 +1,13 @@
 using ClipperLib;
 using DalvaNo.COMath;
 using OpenTK;
-using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
 using Poly2Tri;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Design;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Linq;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using System.Xml.Linq;
 
 namespace TorraRa
@@ -45,13 +40,13 @@ namespace TorraRa
 
         protected class GLVertex
         {
-            public OpenTK.Vector2 Origin { get; set; }
-            public OpenTK.Vector3 Point { get; set; }
-            public OpenTK.Vector3 Normal
+            public Vector2 Origin { get; set; }
+            public Vector3 Point { get; set; }
+            public Vector3 Normal
             {
                 get
                 {
-                    OpenTK.Vector3 sumNormal = new OpenTK.Vector3();
+                    Vector3 sumNormal = new Vector3();
                     normals.ForEach((n) =>
                     {
                         sumNormal += n;
@@ -59,7 +54,7 @@ namespace TorraRa
                     return sumNormal.Normalized();
                 }
             }
-            public void AddNormal(OpenTK.Vector3 normal)
+            public void AddNormal(Vector3 normal)
             {
                 // 完全に付加されていた場合は追加しない
                 // Stored normals are unit length, so the new one is normalised before comparing.
@@ -81,14 +76,14 @@ namespace TorraRa
                 normals.Clear();
             }
 
-            protected List<OpenTK.Vector3> normals = new List<OpenTK.Vector3>();
+            protected List<Vector3> normals = new List<Vector3>();
         }
 
-        protected OpenTK.Vector3 boundingBoxMin;
-        public OpenTK.Vector3 BoundingBoxMin { get { return boundingBoxMin; } }
+        protected Vector3 boundingBoxMin;
+        public Vector3 BoundingBoxMin { get { return boundingBoxMin; } }
 
-        protected OpenTK.Vector3 boundingBoxMax;
-        public OpenTK.Vector3 BoundingBoxMax { get { return boundingBoxMax; } }
+        protected Vector3 boundingBoxMax;
+        public Vector3 BoundingBoxMax { get { return boundingBoxMax; } }
 
         protected List<GLPathPolygon> pathPolygons = new List<GLPathPolygon>();
         protected List<GLVertex> frontPolygonVertices = new List<GLVertex>();
@@ -130,31 +125,31 @@ namespace TorraRa
                     this.Text = attr.Value;
                 }
                 attr = element.Attribute("horzalign");
-                int st = 0;
-                if (attr != null && int.TryParse(attr.Value, out st))
+                int iVal = 0;
+                if (attr != null && int.TryParse(attr.Value, out iVal))
                 {
-                    HorizontalAlignment = (HorizontalAlignmentType)st;
+                    HorizontalAlignment = (HorizontalAlignmentType)iVal;
                 }
                 attr = element.Attribute("charspaceoffs");
-                float so = 0f;
-                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out so))
+                float fVal = 0f;
+                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                 {
-                    this.CharacterSpacingOffset = so;
+                    this.CharacterSpacingOffset = fVal;
                 }
                 attr = element.Attribute("rowspaceoffs");
-                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out so))
+                if (attr != null && float.TryParse(attr.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                 {
-                    this.RowSpacingOffset = so;
+                    this.RowSpacingOffset = fVal;
                 }
                 attr = element.Attribute("isvertical");
-                if (attr != null && int.TryParse(attr.Value, out st))
+                if (attr != null && int.TryParse(attr.Value, out iVal))
                 {
-                    IsVertical = st == 0 ? false : true;
+                    IsVertical = iVal != 0;
                 }
             }
         }
 
-        protected class RowInfomation
+        protected class RowInformation
         {
             public string Character { get; set; } = string.Empty;
             public RectangleF Bounds { get; set; } = RectangleF.Empty;
@@ -176,7 +171,7 @@ namespace TorraRa
             var textPathFlatten = textPath.Clone() as GraphicsPath;
             // Flattening turns curves into straight segments so that each subpath's PathPoints
             // form a polygon Clipper can take. A smaller flatness gives more points.
-            textPathFlatten.Flatten(new System.Drawing.Drawing2D.Matrix(), getPathFlatness());
+            textPathFlatten.Flatten(new Matrix(), getPathFlatness());
             var pathBound = textPathFlatten.GetBounds();
             // Maps generation coordinates to model space. The path's bounding-box centre goes to
             // the origin and one text height becomes one unit. For example, a point 5000 units
@@ -251,8 +246,8 @@ namespace TorraRa
                     {
                         glVertex = new GLVertex()
                         {
-                            Origin = new OpenTK.Vector2(pt.Xf, pt.Yf),
-                            Point = new OpenTK.Vector3(convertXPos.Invoke(pt.Xf), convertYPos.Invoke(pt.Yf), 0)
+                            Origin = new Vector2(pt.Xf, pt.Yf),
+                            Point = new Vector3(convertXPos(pt.Xf), convertYPos(pt.Yf), 0)
                         };
                     }
                     // Tagged points reuse the outline's GLVertex instances. Normals later added to
@@ -279,15 +274,15 @@ namespace TorraRa
                     var points = new List<PolygonPoint>();
                     childNode.Contour.ForEach(pt =>
                     {
-                        var glPath = new GLVertex()
+                        var glVertex = new GLVertex()
                         {
-                            Origin = new OpenTK.Vector2(pt.X, pt.Y),
-                            Point = new OpenTK.Vector3(convertXPos.Invoke(pt.X), convertYPos.Invoke(pt.Y), 0)
+                            Origin = new Vector2(pt.X, pt.Y),
+                            Point = new Vector3(convertXPos(pt.X), convertYPos(pt.Y), 0)
                         };
-                        pathPolygon.Vertices.Add(glPath);
+                        pathPolygon.Vertices.Add(glVertex);
 
                         var p2tPoint = new PolygonPoint(pt.X, pt.Y);
-                        p2tPoint.Tag = glPath;
+                        p2tPoint.Tag = glVertex;
                         points.Add(p2tPoint);
                     });
 
@@ -335,7 +330,7 @@ namespace TorraRa
         {
             GraphicsPath gp = new GraphicsPath();
             if (Text.Length <= 0) return gp;
-            List<List<RowInfomation>> allRowInfos = new List<List<RowInfomation>>();
+            List<List<RowInformation>> allRowInfos = new List<List<RowInformation>>();
 
             StringFormat sf = new StringFormat(StringFormat.GenericTypographic);
             // Keeps trailing spaces in the measured width, so a space character still advances the
@@ -359,7 +354,7 @@ namespace TorraRa
             Font font = new Font(TextSetting.FontFamily, TEXT_HEIGHT_FOR_GENERATE, style);
             using (Graphics g = MainForm.Form.CreateGraphics())
             {
-                List<RowInfomation> rowInfos = null;
+                List<RowInformation> rowInfos = null;
                 for (int i = 0; i < Text.Length; i++)
                 {
                     string str = Text[i].ToString();
@@ -396,10 +391,10 @@ namespace TorraRa
                         // therefore adds height through y but adds no entry to allRowInfos.
                         if (rowInfos == null)
                         {
-                            rowInfos = new List<RowInfomation>();
+                            rowInfos = new List<RowInformation>();
                             allRowInfos.Add(rowInfos);
                         }
-                        rowInfos.Add(new RowInfomation() { Bounds = new RectangleF(x, y, siz.Width, siz.Height), Character = str });
+                        rowInfos.Add(new RowInformation() { Bounds = new RectangleF(x, y, siz.Width, siz.Height), Character = str });
                         x += siz.Width;
                     }
                 }
@@ -433,7 +428,7 @@ namespace TorraRa
                     var rowInfos = allRowInfos[i];
                     if (rowInfos.Count > 0)
                     {
-                        float locationX = 0;
+                        float locationY = 0;
                         var rowY = rowInfos.Sum(buildInfo => buildInfo.Bounds.Height);
                         var rowTotalY = rowY + CharacterSpacingOffset * TEXT_CHAR_SPACING_RATIO_FOR_GENERATE * (rowInfos.Count - 1);
                         switch (HorizontalAlignment)
@@ -444,14 +439,14 @@ namespace TorraRa
                                 // both ends line up with the longest row.
                                 if (rowInfos.Count == 1)
                                 {
-                                    locationX = (totalY - rowTotalY) / 2;
+                                    locationY = (totalY - rowTotalY) / 2;
                                 }
                                 break;
                             case HorizontalAlignmentType.Center:
-                                locationX = (totalY - rowTotalY) / 2;
+                                locationY = (totalY - rowTotalY) / 2;
                                 break;
                             case HorizontalAlignmentType.Right:
-                                locationX = (totalY - rowTotalY);
+                                locationY = (totalY - rowTotalY);
                                 break;
                             case HorizontalAlignmentType.Left:
                                 break;
@@ -459,16 +454,16 @@ namespace TorraRa
                         for (int j = 0; j < rowInfos.Count; j++)
                         {
                             var rowInfo = rowInfos[j];
-                            float charLocationX = CharacterSpacingOffset * TEXT_CHAR_SPACING_RATIO_FOR_GENERATE * j;
+                            float charLocationY = CharacterSpacingOffset * TEXT_CHAR_SPACING_RATIO_FOR_GENERATE * j;
                             if (HorizontalAlignment == HorizontalAlignmentType.Average && rowInfos.Count > 1)
                             {
                                 // For example, if the reference length is 1000, the row's glyphs
                                 // total 700 and the row has 4 characters, then each character is
                                 // shifted by j * 100. The user spacing offset is ignored in this
                                 // case.
-                                charLocationX = j * (totalY - rowY) / (rowInfos.Count - 1);
+                                charLocationY = j * (totalY - rowY) / (rowInfos.Count - 1);
                             }
-                            rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X, rowInfo.Bounds.Y + locationX + charLocationX, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
+                            rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X, rowInfo.Bounds.Y + locationY + charLocationY, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
                         }
                     }
                 }
@@ -477,11 +472,11 @@ namespace TorraRa
                     var rowInfos = allRowInfos[i];
                     // Row spacing moves each later column further left by RowSpacingOffset * 100
                     // units per column index.
-                    var charSpacingLocationX = RowSpacingOffset * TEXT_ROW_SPACING_RATIO_FOR_GENERATE * i;
+                    var rowSpacingLocationX = RowSpacingOffset * TEXT_ROW_SPACING_RATIO_FOR_GENERATE * i;
                     for (int j = 0; j < rowInfos.Count; j++)
                     {
                         var rowInfo = rowInfos[j];
-                        rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X - (charSpacingLocationX), rowInfo.Bounds.Y, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
+                        rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X - (rowSpacingLocationX), rowInfo.Bounds.Y, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
                         try
                         {
                             gp.AddString(rowInfo.Character, font.FontFamily, (int)style, TEXT_HEIGHT_FOR_GENERATE, rowInfo.Bounds.Location, sf);
@@ -550,11 +545,11 @@ namespace TorraRa
                     var rowInfos = allRowInfos[i];
                     // Row spacing pushes row i down by RowSpacingOffset * 100 * i units, on top of
                     // the measured line heights.
-                    var charSpacingLocationY = RowSpacingOffset * TEXT_ROW_SPACING_RATIO_FOR_GENERATE * i;
+                    var rowSpacingLocationY = RowSpacingOffset * TEXT_ROW_SPACING_RATIO_FOR_GENERATE * i;
                     for (int j = 0; j < rowInfos.Count; j++)
                     {
                         var rowInfo = rowInfos[j];
-                        rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X, rowInfo.Bounds.Y + spacingOffsetY + charSpacingLocationY, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
+                        rowInfo.Bounds = new RectangleF(rowInfo.Bounds.X, rowInfo.Bounds.Y + spacingOffsetY + rowSpacingLocationY, rowInfo.Bounds.Width, rowInfo.Bounds.Height);
                         try
                         {
                             gp.AddString(rowInfo.Character, font.FontFamily, (int)style, TEXT_HEIGHT_FOR_GENERATE, rowInfo.Bounds.Location, sf);
@@ -611,13 +606,13 @@ namespace TorraRa
                 // Only the bevel-off case copies the front triangles here, with a fixed +Z normal.
                 frontPolygonVertices.ForEach(v =>
                 {
-                    var glVertice = new GLVertex()
+                    var glVertex = new GLVertex()
                     {
                         Origin = v.Origin,
                         Point = v.Point
                     };
-                    glVertice.AddNormal(new OpenTK.Vector3(0, 0, 1));
-                    vertices.Add(glVertice);
+                    glVertex.AddNormal(new Vector3(0, 0, 1));
+                    vertices.Add(glVertex);
                 });
             }
             // 背面作成
@@ -627,13 +622,13 @@ namespace TorraRa
                 // The front triangle list is walked backwards, which reverses each triangle's
                 // winding so the back face points the other way.
                 var v = frontPolygonVertices[frontPolygonVertices.Count - i - 1];
-                var glVertice = new GLVertex()
+                var glVertex = new GLVertex()
                 {
                     Origin = v.Origin,
-                    Point = new OpenTK.Vector3(v.Point.X, v.Point.Y, -depth)
+                    Point = new Vector3(v.Point.X, v.Point.Y, -depth)
                 };
-                glVertice.AddNormal(new OpenTK.Vector3(0, 0, -1));
-                vertices.Add(glVertice);
+                glVertex.AddNormal(new Vector3(0, 0, -1));
+                vertices.Add(glVertex);
             }
             // 文字の各ポリゴンを押し出した部分を作る
             pathPolygons.ForEach(pathPoly =>
@@ -651,7 +646,7 @@ namespace TorraRa
                     backVertices.Add(new GLVertex()
                     {
                         Origin = v.Origin,
-                        Point = new OpenTK.Vector3(v.Point.X, v.Point.Y, -(depth))
+                        Point = new Vector3(v.Point.X, v.Point.Y, -(depth))
                     });
                 });
                 for (int i = 0; i < pathPoly.Vertices.Count; i++)
@@ -666,7 +661,7 @@ namespace TorraRa
                     // One quad per outline edge, with a face normal from its edge vectors.
                     // AddNormal skips a direction that is already present, so a vertex shared by
                     // collinear edges is not weighted twice.
-                    var normal = OpenTK.Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
+                    var normal = Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
                     v0.AddNormal(normal);
                     v1.AddNormal(normal);
                     v2.AddNormal(normal);
@@ -685,10 +680,10 @@ namespace TorraRa
             if (MainForm.Document.TextEntity.TextSetting.Geometry.UseBevel)
             {
                 // フロントとバックとの間にベベルを作成する。
-                System.Drawing.Drawing2D.GraphicsPath bevelPath = new GraphicsPath(MainForm.Document.TextEntity.TextSetting.Geometry.BevelPath.Points, MainForm.Document.TextEntity.TextSetting.Geometry.BevelPath.Types);
+                GraphicsPath bevelPath = new GraphicsPath(MainForm.Document.TextEntity.TextSetting.Geometry.BevelPath.Points, MainForm.Document.TextEntity.TextSetting.Geometry.BevelPath.Types);
                 // Flattening the bevel profile with a fine tolerance makes each of its points one
                 // ring of the bevel.
-                bevelPath.Flatten(new System.Drawing.Drawing2D.Matrix(), 0.01f);
+                bevelPath.Flatten(new Matrix(), 0.01f);
                 // このパスの要素を、directionを参照して上下左右に押し出し、面を構成する
                 // Clipperで計算する
                 var prePathPolygons = new List<GLPathPolygon>();
@@ -703,13 +698,13 @@ namespace TorraRa
                     // normal, so that the first bevel strip blends with the side walls.
                     pathPolygon.Vertices.ForEach(v =>
                     {
-                        var tmpGLPath = new GLVertex()
+                        var startVertex = new GLVertex()
                         {
                             Origin = v.Origin,
                             Point = v.Point,
                         };
-                        prePathPolygon.Vertices.Add(tmpGLPath);
-                        tmpGLPath.AddNormal(v.Normal);
+                        prePathPolygon.Vertices.Add(startVertex);
+                        startVertex.AddNormal(v.Normal);
                     });
                     ClipperOffset clipperOffset = new ClipperOffset();
                     clipperOffset.AddPath(pathPolygon.ClipperPoints, JoinType.jtMiter, EndType.etClosedPolygon);
@@ -721,7 +716,7 @@ namespace TorraRa
                         // For example, with BevelOffset 1 the factor is 1, and profile Y = 0.5
                         // gives an offset of 50 units. With BevelOffset 100 the factor is 2, which
                         // gives 100 units.
-                        float offsetRot = directionMove.Y * 100 * (1 + (MainForm.Document.TextEntity.TextSetting.Geometry.BevelOffset - 1) / 99f);
+                        float offsetDelta = directionMove.Y * 100 * (1 + (MainForm.Document.TextEntity.TextSetting.Geometry.BevelOffset - 1) / 99f);
                         // For example, with profile X = 1 and BevelDistance 100, the ring sits at
                         // Z = 0.1.
                         float distance = directionMove.X * MainForm.Document.TextEntity.TextSetting.Geometry.BevelDistance * 0.001f;
@@ -735,43 +730,43 @@ namespace TorraRa
                         var offsetPathPolygon = new GLPathPolygon();
                         var offsetSolution = new List<List<IntPoint>>();
                         // Z+はベベルでは負
-                        clipperOffset.Execute(ref offsetSolution, (pathPolygon.IsHole ? offsetRot : -offsetRot));
+                        clipperOffset.Execute(ref offsetSolution, (pathPolygon.IsHole ? offsetDelta : -offsetDelta));
                         if (offsetSolution.Count > 0)
                         {
                             // Only the first resulting path is used. Anything else that the offset
                             // splits off is ignored.
                             var firstSolution = offsetSolution[0];
-                            var currentPolys = new List<IntPoint>();
+                            var currentPoints = new List<IntPoint>();
                             // たまにおなじ点が連続して出力されるので排除したものを作る。
                             for (int j = 0; j < firstSolution.Count; j++)
                             {
-                                var iPath = j > 0 ? firstSolution[j - 1] : firstSolution[firstSolution.Count - 1];
-                                var path = firstSolution[j];
+                                var prevPoint = j > 0 ? firstSolution[j - 1] : firstSolution[firstSolution.Count - 1];
+                                var point = firstSolution[j];
                                 // A point is dropped when its squared distance from the previous
                                 // point is 2 or less, which removes duplicates and near-duplicate
                                 // neighbours. For example, (0,0) followed by (1,1) drops (1,1).
-                                if ((iPath.X - path.X) * (iPath.X - path.X) + (iPath.Y - path.Y) * (iPath.Y - path.Y) > 2)
+                                if ((prevPoint.X - point.X) * (prevPoint.X - point.X) + (prevPoint.Y - point.Y) * (prevPoint.Y - point.Y) > 2)
                                 {
-                                    currentPolys.Add(path);
+                                    currentPoints.Add(point);
                                 }
                             }
                             offsetPathPolygon = new GLPathPolygon()
                             {
-                                ClipperPoints = currentPolys,
+                                ClipperPoints = currentPoints,
                                 IsHole = pathPolygon.IsHole
                             };
                             var currentPolyPoints = new List<Poly2Tri.PolygonPoint>();
-                            for (int j = 0; j < currentPolys.Count; j++)
+                            for (int j = 0; j < currentPoints.Count; j++)
                             {
-                                var path = currentPolys[j];
+                                var point = currentPoints[j];
                                 var v = new GLVertex()
                                 {
-                                    Origin = new OpenTK.Vector2(path.X, path.Y),
-                                    Point = new OpenTK.Vector3(
-                                        convertXPos.Invoke(path.X), convertYPos.Invoke(path.Y), distance)
+                                    Origin = new Vector2(point.X, point.Y),
+                                    Point = new Vector3(
+                                        convertXPos(point.X), convertYPos(point.Y), distance)
                                 };
                                 offsetPathPolygon.Vertices.Add(v);
-                                var p2tPoint = new PolygonPoint(path.X, path.Y);
+                                var p2tPoint = new PolygonPoint(point.X, point.Y);
                                 p2tPoint.Tag = v;
                                 currentPolyPoints.Add(p2tPoint);
                             }
@@ -810,8 +805,8 @@ namespace TorraRa
                                 {
                                     v = new GLVertex()
                                     {
-                                        Origin = new OpenTK.Vector2(p.Xf, p.Yf),
-                                        Point = new OpenTK.Vector3(convertXPos.Invoke(p.Xf), convertYPos.Invoke(p.Yf), 0)
+                                        Origin = new Vector2(p.Xf, p.Yf),
+                                        Point = new Vector3(convertXPos(p.Xf), convertYPos(p.Yf), 0)
                                     };
                                 }
                                 vertexList.Add(v);
@@ -821,7 +816,7 @@ namespace TorraRa
                                 var v0 = vertexList[j];
                                 var v1 = vertexList[j + 1];
                                 var v2 = vertexList[j + 2];
-                                var normal = OpenTK.Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
+                                var normal = Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
                                 v0.AddNormal(normal);
                                 v1.AddNormal(normal);
                                 v2.AddNormal(normal);
@@ -849,13 +844,13 @@ namespace TorraRa
                     P2T.Triangulate(poly);
                     foreach (var pt in poly.Triangles.SelectMany(tri => tri.Points))
                     {
-                        var glPath = new GLVertex()
+                        var glVertex = new GLVertex()
                         {
-                            Origin = new OpenTK.Vector2(pt.Xf, pt.Yf),
-                            Point = new OpenTK.Vector3(convertXPos.Invoke(pt.Xf), convertYPos.Invoke(pt.Yf), MainForm.Document.TextEntity.TextSetting.Geometry.BevelDistance * 0.001f)
+                            Origin = new Vector2(pt.Xf, pt.Yf),
+                            Point = new Vector3(convertXPos(pt.Xf), convertYPos(pt.Yf), MainForm.Document.TextEntity.TextSetting.Geometry.BevelDistance * 0.001f)
                         };
-                        glPath.AddNormal(new OpenTK.Vector3(0, 0, 1));
-                        vertices.Add(glPath);
+                        glVertex.AddNormal(new Vector3(0, 0, 1));
+                        vertices.Add(glVertex);
                     }
                 };
                 Poly2Tri.Polygon currentPoly = null;
@@ -890,10 +885,10 @@ namespace TorraRa
                 }
             }
             // VBO作り中
-            float smoothingAngle = (float)MathHelper.Pi * MainForm.Document.TextEntity.TextSetting.Geometry.SmoothingDegree / 180;
+            float smoothingAngle = MathHelper.Pi * MainForm.Document.TextEntity.TextSetting.Geometry.SmoothingDegree / 180;
 
-            var verticeArray = vertices.Select(v => v.Point).ToArray();
-            var normals = new List<OpenTK.Vector3>();
+            var positionArray = vertices.Select(v => v.Point).ToArray();
+            var normals = new List<Vector3>();
             // vertices holds whole triangles, three entries each, so the stride-3 walk stays
             // aligned.
             for (int i = 0; i < vertices.Count; i += 3)
@@ -904,7 +899,7 @@ namespace TorraRa
 
                 // Negated because triangles were pushed in reversed order. Changing the push order
                 // flips every normal.
-                var polyNormal = -OpenTK.Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
+                var polyNormal = -Vector3.Cross(v1.Point - v0.Point, v2.Point - v1.Point);
                 polyNormal.Normalize();
                 // 回転の向きによって法線の向きが変わるので注意
                 if (MainForm.Document.TextEntity.TextSetting.Geometry.FlatShading)
@@ -915,13 +910,13 @@ namespace TorraRa
                 }
                 else
                 {
-                    Func<GLVertex, OpenTK.Vector3> smoothing = vertex =>
+                    Func<GLVertex, Vector3> smoothing = vertex =>
                     {
                         var normal = vertex.Normal;
                         // A vertex keeps its averaged normal only when it lies within the
                         // smoothing angle of this face. Otherwise the face normal is used, which
                         // keeps hard edges sharp.
-                        if (!(Math.Abs(OpenTK.Vector3.CalculateAngle(polyNormal, normal)) < smoothingAngle))
+                        if (!(Math.Abs(Vector3.CalculateAngle(polyNormal, normal)) < smoothingAngle))
                         {
                             return polyNormal;
                         }
@@ -944,23 +939,23 @@ namespace TorraRa
             GL.DeleteBuffers(2, buffers);
             GL.DeleteVertexArrays(1, ref vaoHandle);
             GL.GenBuffers(2, buffers);
-            int verticeBuffer = buffers[0];
+            int positionBuffer = buffers[0];
             int normalBuffer = buffers[1];
-            GL.BindBuffer(BufferTarget.ArrayBuffer, verticeBuffer);
-            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(verticeArray.Length * Marshal.SizeOf(default(OpenTK.Vector3))), verticeArray, BufferUsageHint.StaticDraw);
+            GL.BindBuffer(BufferTarget.ArrayBuffer, positionBuffer);
+            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(positionArray.Length * Vector3.SizeInBytes), positionArray, BufferUsageHint.StaticDraw);
             GL.BindBuffer(BufferTarget.ArrayBuffer, normalBuffer);
-            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(normals.Count * Marshal.SizeOf(default(OpenTK.Vector3))), normals.ToArray(), BufferUsageHint.StaticDraw);
+            GL.BufferData(BufferTarget.ArrayBuffer, (IntPtr)(normals.Count * Vector3.SizeInBytes), normals.ToArray(), BufferUsageHint.StaticDraw);
             GL.GenVertexArrays(1, out vaoHandle);
             GL.BindVertexArray(vaoHandle);
             GL.EnableVertexAttribArray(0);
             GL.EnableVertexAttribArray(1);
-            GL.BindBuffer(BufferTarget.ArrayBuffer, verticeBuffer);
+            GL.BindBuffer(BufferTarget.ArrayBuffer, positionBuffer);
             // Attribute 0 is position and attribute 1 is normal, each tightly packed as three
             // floats. Shaders must use the same locations.
             GL.VertexAttribPointer(0, 3, VertexAttribPointerType.Float, false, 0, 0);
             GL.BindBuffer(BufferTarget.ArrayBuffer, normalBuffer);
             GL.VertexAttribPointer(1, 3, VertexAttribPointerType.Float, false, 0, 0);
-            vertexCount = verticeArray.Length;
+            vertexCount = positionArray.Length;
         }
         public void GLDraw()
         {

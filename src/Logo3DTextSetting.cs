@@ -119,13 +119,13 @@ namespace TorraRa
                 // assignment only runs when TryParse succeeds.
                 if (attr != null && int.TryParse(attr.Value, out value))
                 {
-                    FontBold = value == 0 ? false : true;
+                    FontBold = value != 0;
                 }
                 attr = element.Attribute("fontitalic");
 
                 if (attr != null && int.TryParse(attr.Value, out value))
                 {
-                    FontItalic = value == 0 ? false : true;
+                    FontItalic = value != 0;
                 }
 
                 //--------------------

@@ -1,7 +1,7 @@
 #version 120
 // Matrices come from OpenTK row-vector math, so M * v applies them.
 attribute vec3 VertexPosition;
-attribute vec3 VertexColor; // the normal
+attribute vec3 VertexNormal;
 
 uniform mat4 MVP;
 uniform mat4 ModelViewMatrix;
@@ -18,7 +18,7 @@ void main()
 {
     vec4 p = vec4(VertexPosition, 1.0);
     EyePos = (ModelViewMatrix * p).xyz;
-    EyeNormal = VertexColor * NormalMatrix;
+    EyeNormal = VertexNormal * NormalMatrix;
     ProjTexCoord = ProjMapMatrix * p;
     ShadowCoord = ShadowMatrix * p;
     gl_Position = MVP * p;
