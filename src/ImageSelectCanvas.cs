@@ -79,7 +79,7 @@ namespace TorraRa
 			{
 				var thumbnailBmp = new Bitmap( this.ElementWidth, this.ElementWidth );
 				Bitmap sampleImage = null;
-				object imagePathObj = null;
+				object tag = null;
 				try
 				{
 					using ( var fin = new FileStream( imageFilePath, FileMode.Open, FileAccess.Read ) )
@@ -94,7 +94,7 @@ namespace TorraRa
 								Logo3DPresetMaterial mat = new Logo3DPresetMaterial();
 								mat.XMLSerialize( xmlRoot, false );
 								sampleImage = mat.SampleImage;
-								imagePathObj = mat;
+								tag = mat;
 							}
 							catch { }
 						}
@@ -103,7 +103,7 @@ namespace TorraRa
 							// Copied while the stream is open, so the drawing below needs no stream.
 							using ( var streamImage = Image.FromStream( fin ) )
 								sampleImage = new Bitmap( streamImage );
-							imagePathObj = imageFilePath;
+							tag = imageFilePath;
 						}
 					}
 				}
@@ -147,7 +147,7 @@ namespace TorraRa
 				// Thumbnails stay at their grid positions; dragging draws nothing extra.
 				drawElement.IsTransformable = false;
 				// Tag holds the preset object for material files, otherwise the file path.
-				drawElement.Tag = imagePathObj;
+				drawElement.Tag = tag;
 				drawElement.PaintProcess = ( grfx ) =>
 				{
 					grfx.DrawImageUnscaled( thumbnailBmp, 0, 0 );
@@ -200,7 +200,7 @@ namespace TorraRa
 			// Items per line. For example, a width of 300 gives (300-6-6)/(128+8) = 2.1, which
 			// floors to 2. This is clamped to at least 1 so narrow panels and the division below
 			// stay valid.
-			var rc = (int)Math.Floor( (double)( this.ClientSize.Width - this.LeftMargin - this.RightMargin ) / (double)( this.ElementWidth + this.ElementInterval ) );
+			var rc = (int)Math.Floor( (double)( this.ClientSize.Width - this.LeftMargin - this.RightMargin ) / ( this.ElementWidth + this.ElementInterval ) );
 			if ( rc <= 0 ) rc = 1;
 			return rc;
 		}
@@ -208,7 +208,7 @@ namespace TorraRa
 		protected int getColumnCount()
 		{
 			// Lines needed, rounded up. For example, 5 items at 2 per line need 3 lines.
-			return (int)Math.Ceiling( (double)this.drawElements.Count / (double)this.getRowCount() );
+			return (int)Math.Ceiling( (double)this.drawElements.Count / this.getRowCount() );
 		}
 
 		protected void rebuildDrawItems()

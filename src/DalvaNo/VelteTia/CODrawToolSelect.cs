@@ -62,7 +62,7 @@ namespace DalvaNo.VelteTia
 
         protected Rectangle dragRect;
 
-        protected DalvaNo.COMath.CO2DVector savedDragPoint;
+        protected CO2DVector savedDragPoint;
 
         protected ControllerType clickedController;
 
@@ -193,16 +193,15 @@ namespace DalvaNo.VelteTia
             {
                 this.dragDropElement = clickElementBackward;
 
-                // Note the swap: isShiftKey reads the Control key and isCtrlKey reads Shift.
-                bool isShiftKey = (Control.ModifierKeys & Keys.Control) == Keys.Control;
+                bool isCtrlKey = (Control.ModifierKeys & Keys.Control) == Keys.Control;
 
-                bool isCtrlKey = (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
+                bool isShiftKey = (Control.ModifierKeys & Keys.Shift) == Keys.Shift;
 
                 // Toggle click: the topmost hit is flipped, and the replace-selection logic is
                 // skipped.
                 if (canvas.IsCtrlAndShiftKeySelectElement)
                 {
-                    if (isShiftKey || (isCtrlKey && canvas.IsShiftKeyToCtrlKey))
+                    if (isCtrlKey || (isShiftKey && canvas.IsShiftKeyToCtrlKey))
                     {
                         clickElementBackward = clickElementForward;
 
@@ -215,7 +214,7 @@ namespace DalvaNo.VelteTia
 
                 // Range select: the clicked element is added, then every selectable element
                 // between the first and last selected indices is selected.
-                if (canvas.IsCtrlAndShiftKeySelectElement & isCtrlKey)
+                if (canvas.IsCtrlAndShiftKeySelectElement && isShiftKey)
                 {
                     clickElementBackward = clickElementForward;
 
@@ -290,7 +289,7 @@ namespace DalvaNo.VelteTia
                 if (clickElementBackward.IsSelected)
                 {
                     this.SelectMode = SelectModeType.Move;
-                    this.savedDragPoint = new DalvaNo.COMath.CO2DVector(e.Location);
+                    this.savedDragPoint = new CO2DVector(e.Location);
                 }
                 else
                 {
@@ -332,26 +331,26 @@ namespace DalvaNo.VelteTia
         /// that width outward from the frame center, so grabs outside the shape are preferred over
         /// its interior. It tests the current cursor position, not the event location.
         /// </summary>
-        protected virtual bool isMouseHitController(COGeneralCanvas canvas, CO2DVector[] pts, CODrawElement element, ControllerType selectModeType)
+        protected virtual bool isMouseHitController(COGeneralCanvas canvas, CO2DVector[] pts, CODrawElement element, ControllerType controllerType)
         {
-            CO2DVector centerPoint = pts[(int)selectModeType];
+            CO2DVector centerPoint = pts[(int)controllerType];
 
             // The center handle sits at the element origin when one element is selected, not at
             // the frame center.
-            if (element != null && selectModeType == ControllerType.Center)
+            if (element != null && controllerType == ControllerType.Center)
             {
                 Matrix matrix = canvas.GetWorldMatrix();
                 matrix.Multiply(element.Matrix);
-                centerPoint = matrix * new DalvaNo.COMath.CO2DVector();
+                centerPoint = matrix * new CO2DVector();
             }
 
             RectangleF controllerRectangle = new RectangleF((float)centerPoint.X - CONTROLLER_HIT_EDGH / 2, (float)centerPoint.Y - CONTROLLER_HIT_EDGH / 2, CONTROLLER_HIT_EDGH, CONTROLLER_HIT_EDGH);
 
             CO2DVector downRotateCenterVec = centerPoint - pts[4];
 
-            if (selectModeType != ControllerType.Center)
+            if (controllerType != ControllerType.Center)
             {
-                if (!DalvaNo.COMath.COMathUtils.NearlyEqual(downRotateCenterVec.X, 0, double.Epsilon) || !DalvaNo.COMath.COMathUtils.NearlyEqual(downRotateCenterVec.Y, 0, double.Epsilon))
+                if (!COMathUtils.NearlyEqual(downRotateCenterVec.X, 0, double.Epsilon) || !COMathUtils.NearlyEqual(downRotateCenterVec.Y, 0, double.Epsilon))
                 {
                     CO2DVector offset = downRotateCenterVec.GetNormal() * (CONTROLLER_HIT_EDGH / 2);
                     controllerRectangle.Offset((float)offset.X, (float)offset.Y);
@@ -362,11 +361,11 @@ namespace DalvaNo.VelteTia
 
             gpath.AddEllipse(controllerRectangle);
 
-            using Region controlLerRegion = new Region(gpath);
+            using Region controllerRegion = new Region(gpath);
 
             Point mousePt = canvas.PointToClient(Control.MousePosition);
 
-            return controlLerRegion.IsVisible(mousePt);
+            return controllerRegion.IsVisible(mousePt);
         }
 
         protected virtual bool checkControllerClickedAndSetMode(COGeneralCanvas canvas)
@@ -376,7 +375,7 @@ namespace DalvaNo.VelteTia
             this.elementControllerProcess(canvas, (COGeneralCanvas canvasLocal, CO2DVector[] pt, CODrawElement element) =>
             {
                 // Fewer than nine points means no frame is available, so there is nothing to hit.
-                if (pt.Length < 9)
+                if (pt.Length < (int)ControllerType.AllCount)
                 {
                     return;
                 }
@@ -472,12 +471,12 @@ namespace DalvaNo.VelteTia
                     }
                 });
 
-                bool isThrowIntoHandlerNecesary = false;
+                bool isThrowIntoHandlerNecessary = false;
 
                 // The mouse-over event fires only when the hit list changes in content or order.
                 if (elements.Count != this.mouseOverElements.Count)
                 {
-                    isThrowIntoHandlerNecesary = true;
+                    isThrowIntoHandlerNecessary = true;
                 }
                 else
                 {
@@ -485,13 +484,13 @@ namespace DalvaNo.VelteTia
                     {
                         if (v.de != this.mouseOverElements[v.i])
                         {
-                            isThrowIntoHandlerNecesary = true;
+                            isThrowIntoHandlerNecessary = true;
                             break;
                         }
                     }
                 }
 
-                if (isThrowIntoHandlerNecesary)
+                if (isThrowIntoHandlerNecessary)
                 {
                     canvas.ThrowMouseOverElementsEvent(canvas, new CODrawElementsEventArgs(elements));
                     this.mouseOverElements.Clear();
@@ -556,10 +555,9 @@ namespace DalvaNo.VelteTia
                     {
                         // The returned matrices are discarded. The calls only refresh guideHorz
                         // and guideVert for the old and new drag points.
-                        CO2DVector dmScale2DVector = new CO2DVector();
-                        getModeScaleMouseVolume(canvas, out dmScale2DVector, false);
+                        getModeScaleMouseVolume(canvas, out _, false);
                         this.savedDragPoint = currPt;
-                        getModeScaleMouseVolume(canvas, out dmScale2DVector, true);
+                        getModeScaleMouseVolume(canvas, out _, true);
                         canvas.Invalidate();
                     }
                 }
@@ -567,11 +565,10 @@ namespace DalvaNo.VelteTia
                 {
                     if (!this.savedDragPoint.Equals(currPt))
                     {
-                        CO2DVector dmShear2DVector = new CO2DVector();
-                        getModeShearMouseVolume(canvas, out dmShear2DVector, false);
-                        getModeShearMouseVolume(canvas, out dmShear2DVector, true);
+                        getModeShearMouseVolume(canvas, out _, false);
+                        getModeShearMouseVolume(canvas, out _, true);
                         this.savedDragPoint = currPt;
-                        getModeShearMouseVolume(canvas, out dmShear2DVector, true);
+                        getModeShearMouseVolume(canvas, out _, true);
                         canvas.Invalidate();
                     }
                 }
@@ -761,9 +758,9 @@ namespace DalvaNo.VelteTia
             }
             else if (this.SelectMode == SelectModeType.Scale)
             {
-                CO2DVector smScale2DVector = new CO2DVector();
+                CO2DVector scale;
 
-                Matrix ssmatrix = this.getModeScaleMouseVolume(canvas, out smScale2DVector, true);
+                Matrix ssmatrix = this.getModeScaleMouseVolume(canvas, out scale, true);
 
                 List<CODrawElement> elements = new List<CODrawElement>();
 
@@ -779,7 +776,7 @@ namespace DalvaNo.VelteTia
                     }
                 });
 
-                elementTransformArgs = new CODrawElementsTransformEventArgs(elements, ssmatrix, new CO2DVector(), 0, smScale2DVector, new CO2DVector(), this.SelectMode, this.clickedController);
+                elementTransformArgs = new CODrawElementsTransformEventArgs(elements, ssmatrix, new CO2DVector(), 0, scale, new CO2DVector(), this.SelectMode, this.clickedController);
 
                 canvas.Invalidate();
 
@@ -787,9 +784,9 @@ namespace DalvaNo.VelteTia
             }
             else if (this.SelectMode == SelectModeType.Shear)
             {
-                CO2DVector SHS2DVector = new CO2DVector();
+                CO2DVector shear;
 
-                Matrix shmatrix = getModeShearMouseVolume(canvas, out SHS2DVector, true);
+                Matrix shmatrix = getModeShearMouseVolume(canvas, out shear, true);
 
                 List<CODrawElement> elements = new List<CODrawElement>();
 
@@ -805,7 +802,7 @@ namespace DalvaNo.VelteTia
                     }
                 });
 
-                elementTransformArgs = new CODrawElementsTransformEventArgs(elements, shmatrix, new CO2DVector(), 0, new CO2DVector(1, 1), SHS2DVector, this.SelectMode, this.clickedController);
+                elementTransformArgs = new CODrawElementsTransformEventArgs(elements, shmatrix, new CO2DVector(), 0, new CO2DVector(1, 1), shear, this.SelectMode, this.clickedController);
 
                 canvas.Invalidate();
 
@@ -955,9 +952,7 @@ namespace DalvaNo.VelteTia
             }
             else if (this.SelectMode == SelectModeType.Rotate)
             {
-                double rotateDegree = 0;
-
-                Matrix rmatrix = this.getModeRotateMouseVolume(canvas, out rotateDegree, true);
+                Matrix rmatrix = this.getModeRotateMouseVolume(canvas, out _, true);
 
                 elements.ForEach((CODrawElement de) =>
                 {
@@ -969,9 +964,7 @@ namespace DalvaNo.VelteTia
             }
             else if (this.SelectMode == SelectModeType.Scale)
             {
-                CO2DVector ssScale2DVector = new CO2DVector();
-
-                Matrix ssmatrix = this.getModeScaleMouseVolume(canvas, out ssScale2DVector, true);
+                Matrix ssmatrix = this.getModeScaleMouseVolume(canvas, out _, true);
 
                 elements.ForEach((CODrawElement de) =>
                 {
@@ -983,9 +976,7 @@ namespace DalvaNo.VelteTia
             }
             else if (this.SelectMode == SelectModeType.Shear)
             {
-                CO2DVector SHDS2DVector = new CO2DVector();
-
-                Matrix shdmatrix = this.getModeShearMouseVolume(canvas, out SHDS2DVector, true);
+                Matrix shdmatrix = this.getModeShearMouseVolume(canvas, out _, true);
 
                 elements.ForEach((CODrawElement de) =>
                 {
@@ -1012,14 +1003,14 @@ namespace DalvaNo.VelteTia
                         // The guide values are logical and are mapped through the world matrix to
                         // client lines that span the whole canvas.
                         double vy = (canvas.GetWorldMatrix() * new CO2DVector(0, (double)guideVert)).Y;
-                        PointF[] pts = new PointF[] { new PointF(0, (float)vy), new PointF((float)canvas.Size.Width, (float)vy) };
+                        PointF[] pts = new PointF[] { new PointF(0, (float)vy), new PointF(canvas.Size.Width, (float)vy) };
                         grfx.DrawLines(penWhite, pts);
                         grfx.DrawLines(penDash, pts);
                     }
                     if (this.guideHorz != null)
                     {
                         double hx = (canvas.GetWorldMatrix() * new CO2DVector((double)guideHorz, 0)).X;
-                        PointF[] pts = new PointF[] { new PointF((float)hx, 0), new PointF((float)hx, (float)canvas.Size.Height) };
+                        PointF[] pts = new PointF[] { new PointF((float)hx, 0), new PointF((float)hx, canvas.Size.Height) };
                         grfx.DrawLines(penWhite, pts);
                         grfx.DrawLines(penDash, pts);
                     }
@@ -1037,19 +1028,19 @@ namespace DalvaNo.VelteTia
         {
             this.elementControllerProcess(canvas, (COGeneralCanvas canvasLocal, CO2DVector[] pt, CODrawElement element) =>
             {
-                if (pt.Length < 9)
+                if (pt.Length < (int)ControllerType.AllCount)
                 {
                     return;
                 }
 
                 Matrix savedMatrix = grfx.Transform;
 
-                // Rows are indexed by SelectTheme, columns by ControllerType. colors holds the
-                // foreground and colors2 the outline or fill behind it.
-                Color[,] colors = new Color[,] {{Color.Black,Color.Black,Color.Black,Color.Black,Color.Pink,Color.Black,Color.Black,Color.Black,Color.Black},
+                // Rows are indexed by SelectTheme, columns by ControllerType. frontColors holds the
+                // foreground and backColors the outline or fill behind it.
+                Color[,] frontColors = new Color[,] {{Color.Black,Color.Black,Color.Black,Color.Black,Color.Pink,Color.Black,Color.Black,Color.Black,Color.Black},
                                                 {Color.Orange, Color.LightGreen, Color.SkyBlue, Color.LightGreen, Color.LightPink, Color.SkyBlue, Color.SkyBlue, Color.SkyBlue, Color.SkyBlue},
                                                 {Color.FromArgb(205,168,87), Color.FromArgb(72,106,0), Color.FromArgb(67,119,162), Color.FromArgb(72,106,0), Color.FromArgb(125,0,0), Color.FromArgb(67,119,162), Color.FromArgb(67,119,162), Color.FromArgb(67,119,162), Color.FromArgb(67,119,162)}};
-                Color[,] colors2 = new Color[,] {{Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White},
+                Color[,] backColors = new Color[,] {{Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White},
                                                 {Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White},
                                                 {Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White,Color.White}};
 
@@ -1057,7 +1048,7 @@ namespace DalvaNo.VelteTia
                 {
                     if (!UseRotateController && i == (int)ControllerType.Rotate)
                     {
-                        colors[(int)this.ControllerTheme, i] = colors[(int)this.ControllerTheme, (int)ControllerType.TopRightScale];
+                        frontColors[(int)this.ControllerTheme, i] = frontColors[(int)this.ControllerTheme, (int)ControllerType.TopRightScale];
                     }
 
                     // Disabled handles take the scale-handle color to match their scale behavior.
@@ -1065,7 +1056,7 @@ namespace DalvaNo.VelteTia
                     {
                         if (i == (int)ControllerType.HorizontalShear || i == (int)ControllerType.VerticalShear)
                         {
-                            colors[(int)this.ControllerTheme, i] = colors[(int)this.ControllerTheme, (int)ControllerType.TopRightScale];
+                            frontColors[(int)this.ControllerTheme, i] = frontColors[(int)this.ControllerTheme, (int)ControllerType.TopRightScale];
                         }
                     }
                 }
@@ -1077,8 +1068,8 @@ namespace DalvaNo.VelteTia
                         // A hovered handle is drawn at alpha 128.
                         if (this.isMouseHitController(canvas, pt, element, (ControllerType)i))
                         {
-                            colors[(int)this.ControllerTheme, i] = Color.FromArgb(128, colors[(int)this.ControllerTheme, i]);
-                            colors2[(int)this.ControllerTheme, i] = Color.FromArgb(128, colors2[(int)this.ControllerTheme, i]);
+                            frontColors[(int)this.ControllerTheme, i] = Color.FromArgb(128, frontColors[(int)this.ControllerTheme, i]);
+                            backColors[(int)this.ControllerTheme, i] = Color.FromArgb(128, backColors[(int)this.ControllerTheme, i]);
                         }
                     }
                 }
@@ -1093,10 +1084,10 @@ namespace DalvaNo.VelteTia
                 {
                     int i = (int)ControllerType.Rotate;
 
-                    Pen pen = new Pen(colors[(int)this.ControllerTheme, i]);
-                    Brush brush = new SolidBrush(colors[(int)this.ControllerTheme, i]);
-                    Pen pen2 = new Pen(colors2[(int)this.ControllerTheme, i]);
-                    Brush brush2 = new SolidBrush(colors2[(int)this.ControllerTheme, i]);
+                    Pen pen = new Pen(frontColors[(int)this.ControllerTheme, i]);
+                    Brush brush = new SolidBrush(frontColors[(int)this.ControllerTheme, i]);
+                    Pen pen2 = new Pen(backColors[(int)this.ControllerTheme, i]);
+                    Brush brush2 = new SolidBrush(backColors[(int)this.ControllerTheme, i]);
 
                     PointF point = (PointF)pt[i];
                     RectangleF rectangle = new RectangleF(point.X - 4, point.Y - 4, 10, 10);
@@ -1144,23 +1135,23 @@ namespace DalvaNo.VelteTia
                 }
                 else
                 {
-                    this.drawScalingController(grfx, ControllerType.Rotate, pt, colors, colors2);
+                    this.drawScalingController(grfx, ControllerType.Rotate, pt, frontColors, backColors);
                 }
 
-                this.drawScalingController(grfx, ControllerType.BottomRightScale, pt, colors, colors2);
-                this.drawScalingController(grfx, ControllerType.TopRightScale, pt, colors, colors2);
-                this.drawScalingController(grfx, ControllerType.BottomLeftScale, pt, colors, colors2);
-                this.drawScalingController(grfx, ControllerType.HorizontalScale, pt, colors, colors2);
-                this.drawScalingController(grfx, ControllerType.VerticalScale, pt, colors, colors2);
+                this.drawScalingController(grfx, ControllerType.BottomRightScale, pt, frontColors, backColors);
+                this.drawScalingController(grfx, ControllerType.TopRightScale, pt, frontColors, backColors);
+                this.drawScalingController(grfx, ControllerType.BottomLeftScale, pt, frontColors, backColors);
+                this.drawScalingController(grfx, ControllerType.HorizontalScale, pt, frontColors, backColors);
+                this.drawScalingController(grfx, ControllerType.VerticalScale, pt, frontColors, backColors);
                 if (UseShearController)
                 {
-                    this.drawShearingController(grfx, ControllerType.HorizontalShear, pt, colors, colors2);
-                    this.drawShearingController(grfx, ControllerType.VerticalShear, pt, colors, colors2);
+                    this.drawShearingController(grfx, ControllerType.HorizontalShear, pt, frontColors, backColors);
+                    this.drawShearingController(grfx, ControllerType.VerticalShear, pt, frontColors, backColors);
                 }
                 else
                 {
-                    this.drawScalingController(grfx, ControllerType.HorizontalShear, pt, colors, colors2);
-                    this.drawScalingController(grfx, ControllerType.VerticalShear, pt, colors, colors2);
+                    this.drawScalingController(grfx, ControllerType.HorizontalShear, pt, frontColors, backColors);
+                    this.drawScalingController(grfx, ControllerType.VerticalShear, pt, frontColors, backColors);
                 }
 
                 if (this.IsDrawLocalCenterControl)
@@ -1170,17 +1161,17 @@ namespace DalvaNo.VelteTia
 
                         grfx.Transform = new Matrix();
 
-                        Pen pen = new Pen(colors[(int)this.ControllerTheme, i]);
-                        Pen pen2 = new Pen(colors2[(int)this.ControllerTheme, i]);
-                        Brush brush2 = new SolidBrush(colors2[(int)this.ControllerTheme, i]);
+                        Pen pen = new Pen(frontColors[(int)this.ControllerTheme, i]);
+                        Pen pen2 = new Pen(backColors[(int)this.ControllerTheme, i]);
+                        Brush brush2 = new SolidBrush(backColors[(int)this.ControllerTheme, i]);
 
-                        DalvaNo.COMath.CO2DVector centerControllerPosition = new CO2DVector();
+                        CO2DVector centerControllerPosition = new CO2DVector();
 
                         if (element != null)
                         {
                             Matrix elementMatrix = canvas.GetWorldMatrix();
                             elementMatrix.Multiply(element.Matrix);
-                            centerControllerPosition = elementMatrix * new DalvaNo.COMath.CO2DVector();
+                            centerControllerPosition = elementMatrix * new CO2DVector();
 
                             if (this.SelectMode == SelectModeType.Anchor)
                             {
@@ -1415,9 +1406,9 @@ namespace DalvaNo.VelteTia
 
         protected virtual Point getModeMoveMouseVolume(COGeneralCanvas canvas, bool isShiftKey)
         {
-            DalvaNo.COMath.CO2DVector startMovePosition = new CO2DVector(this.savedMouseDownEventArgs.Location);
+            CO2DVector startMovePosition = new CO2DVector(this.savedMouseDownEventArgs.Location);
 
-            DalvaNo.COMath.CO2DVector dragPoint = new CO2DVector(this.savedDragPoint);
+            CO2DVector dragPoint = new CO2DVector(this.savedDragPoint);
 
             // Dead zone of CAN_MOVE_QUALITY screen pixels, measured from the mouse-down point.
             // Below it the move is reported as (0,0). MouseUp then treats the gesture as a click,
@@ -1511,8 +1502,8 @@ namespace DalvaNo.VelteTia
 
                             // An origin-to-origin match snaps both axes at once and takes priority
                             // over edge matches.
-                            if (DalvaNo.COMath.COMathUtils.NearlyEqual(translatePoint.X + moveVec.X, translatePointLocal.X, q) &&
-                                DalvaNo.COMath.COMathUtils.NearlyEqual(translatePoint.Y + moveVec.Y, translatePointLocal.Y, q))
+                            if (COMathUtils.NearlyEqual(translatePoint.X + moveVec.X, translatePointLocal.X, q) &&
+                                COMathUtils.NearlyEqual(translatePoint.Y + moveVec.Y, translatePointLocal.Y, q))
                             {
                                 vec.X = unsnappedVec.X + translatePointLocal.X - (translatePoint.X + moveVec.X);
                                 this.guideHorz = (float)translatePointLocal.X;
@@ -1524,43 +1515,43 @@ namespace DalvaNo.VelteTia
                                 // Edge matches are checked in this order: min-min, max-max,
                                 // min-max, max-min. Only the first match per axis is applied for
                                 // each target element.
-                                if (DalvaNo.COMath.COMathUtils.NearlyEqual(minX + moveVec.X, minXLocal, q))
+                                if (COMathUtils.NearlyEqual(minX + moveVec.X, minXLocal, q))
                                 {
                                     vec.X = unsnappedVec.X + minXLocal - (minX + moveVec.X);
                                     this.guideHorz = minXLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxX + moveVec.X, maxXLocal, q))
+                                else if (COMathUtils.NearlyEqual(maxX + moveVec.X, maxXLocal, q))
                                 {
                                     vec.X = unsnappedVec.X + maxXLocal - (maxX + moveVec.X);
                                     this.guideHorz = maxXLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(minX + moveVec.X, maxXLocal, q))
+                                else if (COMathUtils.NearlyEqual(minX + moveVec.X, maxXLocal, q))
                                 {
                                     vec.X = unsnappedVec.X + maxXLocal - (minX + moveVec.X);
                                     this.guideHorz = maxXLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxX + moveVec.X, minXLocal, q))
+                                else if (COMathUtils.NearlyEqual(maxX + moveVec.X, minXLocal, q))
                                 {
                                     vec.X = unsnappedVec.X + minXLocal - (maxX + moveVec.X);
                                     this.guideHorz = minXLocal;
                                 }
 
-                                if (DalvaNo.COMath.COMathUtils.NearlyEqual(minY + moveVec.Y, minYLocal, q))
+                                if (COMathUtils.NearlyEqual(minY + moveVec.Y, minYLocal, q))
                                 {
                                     vec.Y = unsnappedVec.Y + minYLocal - (minY + moveVec.Y);
                                     this.guideVert = minYLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxY + moveVec.Y, maxYLocal, q))
+                                else if (COMathUtils.NearlyEqual(maxY + moveVec.Y, maxYLocal, q))
                                 {
                                     vec.Y = unsnappedVec.Y + maxYLocal - (maxY + moveVec.Y);
                                     this.guideVert = maxYLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(minY + moveVec.Y, maxYLocal, q))
+                                else if (COMathUtils.NearlyEqual(minY + moveVec.Y, maxYLocal, q))
                                 {
                                     vec.Y = unsnappedVec.Y + maxYLocal - (minY + moveVec.Y);
                                     this.guideVert = maxYLocal;
                                 }
-                                else if (DalvaNo.COMath.COMathUtils.NearlyEqual(maxY + moveVec.Y, minYLocal, q))
+                                else if (COMathUtils.NearlyEqual(maxY + moveVec.Y, minYLocal, q))
                                 {
                                     vec.Y = unsnappedVec.Y + minYLocal - (maxY + moveVec.Y);
                                     this.guideVert = minYLocal;
@@ -1583,7 +1574,7 @@ namespace DalvaNo.VelteTia
 
             this.elementControllerProcess(canvas, (COGeneralCanvas canvasLocal, CO2DVector[] pt, CODrawElement element) =>
             {
-                if (pt.Length < 9)
+                if (pt.Length < (int)ControllerType.AllCount)
                 {
                     return;
                 }
@@ -1602,9 +1593,9 @@ namespace DalvaNo.VelteTia
 
                 // The 2D cross product gives the turn direction. A negative value maps the
                 // unsigned angle into the range -360..0.
-                double signedAngle = pointVecA.X * pointVecB.Y - pointVecA.Y * pointVecB.X;
+                double cross = pointVecA.X * pointVecB.Y - pointVecA.Y * pointVecB.X;
 
-                if (signedAngle < 0) // 第二象限以降は角度が反時計回りなので、360ひく
+                if (cross < 0) // 第二象限以降は角度が反時計回りなので、360ひく
                 {
                     angle -= 360;
                 }
@@ -1614,18 +1605,18 @@ namespace DalvaNo.VelteTia
                 // gives mod 23 and rounds to 90; -68 gives mod -23 and rounds to -90.
                 if (isShiftKey && (Control.ModifierKeys & Keys.Shift) == Keys.Shift)
                 {
-                    int mod4 = ((int)Math.Round(angle)) % 45;
-                    if (mod4 > 22)
+                    int mod = ((int)Math.Round(angle)) % 45;
+                    if (mod > 22)
                     {
-                        angle = (int)Math.Round(angle) - mod4 + 45;
+                        angle = (int)Math.Round(angle) - mod + 45;
                     }
-                    else if (mod4 < -22)
+                    else if (mod < -22)
                     {
-                        angle = (int)Math.Round(angle) - mod4 - 45;
+                        angle = (int)Math.Round(angle) - mod - 45;
                     }
                     else
                     {
-                        angle = (int)Math.Round(angle) - mod4;
+                        angle = (int)Math.Round(angle) - mod;
                     }
                 }
 
@@ -1649,7 +1640,7 @@ namespace DalvaNo.VelteTia
 
             this.elementControllerProcess(canvas, (COGeneralCanvas canvasLocal, CO2DVector[] pt, CODrawElement element) =>
             {
-                if (pt.Length < 9)
+                if (pt.Length < (int)ControllerType.AllCount)
                 {
                     return;
                 }
@@ -1657,8 +1648,8 @@ namespace DalvaNo.VelteTia
                 CO2DVector dragPoint = canvas.GetInversedWorldMatrix() * this.savedDragPoint;
 
                 // With no movement, the matrix stays identity and the scale stays (1,1).
-                if (DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.X, this.logicalDownPoint.X, double.Epsilon) &&
-                        DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.Y, this.logicalDownPoint.Y, double.Epsilon))
+                if (COMathUtils.NearlyEqual(dragPoint.X, this.logicalDownPoint.X, double.Epsilon) &&
+                        COMathUtils.NearlyEqual(dragPoint.Y, this.logicalDownPoint.Y, double.Epsilon))
                 {
                     return;
                 }
@@ -1668,7 +1659,7 @@ namespace DalvaNo.VelteTia
                 // local-coordinate modes the element origin stays as the anchor.
                 CO2DVector targetLocation = element != null ? element.Matrix * new CO2DVector() : pt[4];
 
-                bool isHolizontalFixed = false;
+                bool isHorizontalFixed = false;
                 bool isVerticalFixed = false;
 
                 switch (this.clickedController)
@@ -1715,7 +1706,7 @@ namespace DalvaNo.VelteTia
                             {
                                 targetLocation = pt[1];
                             }
-                            isHolizontalFixed = true;
+                            isHorizontalFixed = true;
                             isShiftKey = false;
                         }
                         break;
@@ -1727,7 +1718,7 @@ namespace DalvaNo.VelteTia
                             {
                                 targetLocation = pt[7];
                             }
-                            isHolizontalFixed = true;
+                            isHorizontalFixed = true;
                             isShiftKey = false;
                         }
                         break;
@@ -1781,22 +1772,22 @@ namespace DalvaNo.VelteTia
                             // The tolerance is in logical units, for example 4 / zoom.
                             double q = GUIDE_SNAP_LOOSENESS / canvas.ZoomFactor.X;
 
-                            if (DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.X, minX, q))
+                            if (COMathUtils.NearlyEqual(dragPoint.X, minX, q))
                             {
                                 dragPoint.X += minX - dragPoint.X;
                                 this.guideHorz = minX;
                             }
-                            else if (DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.X, maxX, q))
+                            else if (COMathUtils.NearlyEqual(dragPoint.X, maxX, q))
                             {
                                 dragPoint.X += maxX - dragPoint.X;
                                 this.guideHorz = maxX;
                             }
-                            if (DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.Y, minY, q))
+                            if (COMathUtils.NearlyEqual(dragPoint.Y, minY, q))
                             {
                                 dragPoint.Y += minY - dragPoint.Y;
                                 this.guideVert = minY;
                             }
-                            else if (DalvaNo.COMath.COMathUtils.NearlyEqual(dragPoint.Y, maxY, q))
+                            else if (COMathUtils.NearlyEqual(dragPoint.Y, maxY, q))
                             {
                                 dragPoint.Y += maxY - dragPoint.Y;
                                 this.guideVert = maxY;
@@ -1821,7 +1812,7 @@ namespace DalvaNo.VelteTia
                 CO2DVector vecA = pointA - anchor;
                 CO2DVector vecB = pointB - anchor;
 
-                scale2DVector = new CO2DVector(isHolizontalFixed ? 1 : (vecB.X / vecA.X), isVerticalFixed ? 1 : (vecB.Y / vecA.Y));
+                scale2DVector = new CO2DVector(isHorizontalFixed ? 1 : (vecB.X / vecA.X), isVerticalFixed ? 1 : (vecB.Y / vecA.Y));
 
                 // Factors near zero are clamped to 0.001 so the matrix stays invertible when a
                 // handle is dragged onto its anchor. A tiny negative factor also becomes positive
@@ -1843,7 +1834,7 @@ namespace DalvaNo.VelteTia
                 // (1.5,-1.2) becomes (1.2,-1.2).
                 if (this.MultiElementSameAspectRatioScale && element == null)
                 {
-                    if (isHolizontalFixed)
+                    if (isHorizontalFixed)
                     {
                         scale2DVector.X = scale2DVector.Y;
                     }
@@ -1913,7 +1904,7 @@ namespace DalvaNo.VelteTia
 
             this.elementControllerProcess(canvas, (COGeneralCanvas canvasLocal, CO2DVector[] pt, CODrawElement element) =>
             {
-                if (pt.Length < 9)
+                if (pt.Length < (int)ControllerType.AllCount)
                 {
                     return;
                 }
@@ -1923,17 +1914,17 @@ namespace DalvaNo.VelteTia
 
                 targetLocation = canvas.GetWorldMatrix() * targetLocation;
 
-                bool isSkewHolizontal = true;
+                bool isVerticalSkew = true;
 
                 switch (this.clickedController)
                 {
                     case ControllerType.HorizontalShear:
                         targetLocation = pt[7];
-                        isSkewHolizontal = false;
+                        isVerticalSkew = false;
                         break;
                     case ControllerType.VerticalShear:
                         targetLocation = pt[5];
-                        isSkewHolizontal = true;
+                        isVerticalSkew = true;
                         break;
                     default:
                         targetLocation = pt[4];
@@ -1961,7 +1952,7 @@ namespace DalvaNo.VelteTia
                 // Only the component along the shear direction is taken from the drag; the other
                 // is kept from the down point. The angle therefore reflects movement across the
                 // handle's edge.
-                CO2DVector vecB2 = new CO2DVector(isSkewHolizontal ? vecA.X : vecB.X, isSkewHolizontal ? vecB.Y : vecA.Y) - anchorLocal;
+                CO2DVector vecB2 = new CO2DVector(isVerticalSkew ? vecA.X : vecB.X, isVerticalSkew ? vecB.Y : vecA.Y) - anchorLocal;
 
                 float shearAngle = getAngleFrom(vecA2, vecB2, true);
 
@@ -1992,7 +1983,7 @@ namespace DalvaNo.VelteTia
                     shearAngle = (float)(Math.Sign(Math.Sin(shearAngle)) * (75.0 / 180 * Math.PI));
                 }
 
-                float tangentShearAngle = (float)Math.Tan((double)shearAngle);
+                float tangentShearAngle = (float)Math.Tan(shearAngle);
 
                 PointF anchorCentralPosition = new PointF();
 
@@ -2008,7 +1999,7 @@ namespace DalvaNo.VelteTia
 
                 // The horizontal shear handle shears X by Y with the sign reversed; the vertical
                 // one shears Y by X.
-                shearVec = new CO2DVector(isSkewHolizontal ? 0 : -tangentShearAngle, isSkewHolizontal ? tangentShearAngle : 0);
+                shearVec = new CO2DVector(isVerticalSkew ? 0 : -tangentShearAngle, isVerticalSkew ? tangentShearAngle : 0);
 
                 returnMatrix.Translate((float)(anchor.X - center.X), (float)(anchor.Y - center.Y));
                 returnMatrix.Multiply(transformMatrix);
