@@ -44,7 +44,7 @@ namespace ClipperLib
             {
                 var c = src.Child(i);
                 var node = new PolyNode { IsHole = c.IsHole };
-                node.Contour.AddRange(Convert.ToIntPoints(c.Polygon));
+                node.Contour.AddRange(PathConvert.ToIntPoints(c.Polygon));
                 node.Fill(c);
                 Childs.Add(node);
             }
@@ -55,7 +55,7 @@ namespace ClipperLib
     {
     }
 
-    internal static class Convert
+    internal static class PathConvert
     {
         public static C2.Paths64 ToPaths64(List<List<IntPoint>> paths)
         {
@@ -95,11 +95,11 @@ namespace ClipperLib
 
         public bool AddPaths(List<List<IntPoint>> paths, PolyType polyType, bool closed)
         {
-            subjects.AddRange(Convert.ToPaths64(paths));
+            subjects.AddRange(PathConvert.ToPaths64(paths));
             return true;
         }
 
-        C2.Clipper64 Make()
+        C2.Clipper64 CreateClipper()
         {
             var c = new C2.Clipper64 { PreserveCollinear = false };
             c.AddSubject(subjects);
@@ -109,15 +109,15 @@ namespace ClipperLib
         public bool Execute(ClipType clipType, List<List<IntPoint>> solution, PolyFillType subjFill, PolyFillType clipFill)
         {
             var r = new C2.Paths64();
-            bool ok = Make().Execute(C2.ClipType.Union, C2.FillRule.NonZero, r);
-            Convert.CopyTo(r, solution);
+            bool ok = CreateClipper().Execute(C2.ClipType.Union, C2.FillRule.NonZero, r);
+            PathConvert.CopyTo(r, solution);
             return ok;
         }
 
         public bool Execute(ClipType clipType, PolyTree polytree, PolyFillType subjFill, PolyFillType clipFill)
         {
             var t = new C2.PolyTree64();
-            bool ok = Make().Execute(C2.ClipType.Union, C2.FillRule.NonZero, t);
+            bool ok = CreateClipper().Execute(C2.ClipType.Union, C2.FillRule.NonZero, t);
             polytree.Fill(t);
             return ok;
         }
@@ -136,19 +136,19 @@ namespace ClipperLib
 
         public void AddPath(List<IntPoint> path, JoinType joinType, EndType endType)
         {
-            offset.AddPath(Convert.ToPath64(path), C2.JoinType.Miter, C2.EndType.Polygon);
+            offset.AddPath(PathConvert.ToPath64(path), C2.JoinType.Miter, C2.EndType.Polygon);
         }
 
         public void AddPaths(List<List<IntPoint>> paths, JoinType joinType, EndType endType)
         {
-            offset.AddPaths(Convert.ToPaths64(paths), C2.JoinType.Miter, C2.EndType.Polygon);
+            offset.AddPaths(PathConvert.ToPaths64(paths), C2.JoinType.Miter, C2.EndType.Polygon);
         }
 
         public void Execute(ref List<List<IntPoint>> solution, double delta)
         {
             var r = new C2.Paths64();
             offset.Execute(delta, r);
-            Convert.CopyTo(r, solution);
+            PathConvert.CopyTo(r, solution);
         }
 
         public void Execute(ref PolyTree solution, double delta)

@@ -70,7 +70,7 @@ public sealed class AppFixture : IDisposable
     });
 
     /// <summary>Waits long enough that the next edit is not merged into the last one.</summary>
-    public static void NextStep() => Thread.Sleep(DalvaNo.System.COCommandProcessor.MERGE_INTERVAL_MS + 100);
+    public static void WaitPastMergeInterval() => Thread.Sleep(DalvaNo.System.COCommandProcessor.MERGE_INTERVAL_MS + 100);
 
     public void Undo() => this.Click("undoButtonItem");
 

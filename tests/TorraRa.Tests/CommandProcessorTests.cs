@@ -7,7 +7,7 @@ using Xunit;
 public class CommandProcessorTests
 {
     [Flags]
-    private enum Flags { A = 1, B = 2 }
+    private enum AnyFlags { A = 1, B = 2 }
 
     private readonly COCommandProcessor cp = new COCommandProcessor();
     private int value;
@@ -140,6 +140,6 @@ public class CommandProcessorTests
         copy.UpdateFrameForGraphic(true);
         Tuple<int, object> note = Assert.Single(seen);
         Assert.Equal(1, note.Item1 & 1);
-        Assert.Equal(Flags.B, (Flags)note.Item2 & Flags.B);
+        Assert.Equal(AnyFlags.B, (AnyFlags)note.Item2 & AnyFlags.B);
     }
 }

@@ -20,9 +20,9 @@ public class GeometryTests
         Func<string, int> field = name => (int)typeof(Logo3DTextEntity).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entity);
         var positions = new Vector3[field("vertexCount")];
         GL.BindVertexArray(field("vaoHandle"));
-        GL.GetVertexAttrib(0, (VertexAttribParameter)0x889F /* VERTEX_ATTRIB_ARRAY_BUFFER_BINDING */, out int buffer);
+        GL.GetVertexAttrib(0, (VertexAttribParameter)GetPName.VertexAttribArrayBufferBinding, out int buffer);
         GL.BindBuffer(BufferTarget.ArrayBuffer, buffer);
-        GL.GetBufferSubData(BufferTarget.ArrayBuffer, IntPtr.Zero, (IntPtr)(positions.Length * 12), positions);
+        GL.GetBufferSubData(BufferTarget.ArrayBuffer, IntPtr.Zero, (IntPtr)(positions.Length * Vector3.SizeInBytes), positions);
         return positions;
     }
 
@@ -71,8 +71,8 @@ public class GeometryTests
             this.app.Get<Logo3DGLControl>("glControl").MakeCurrent();
             int vao = (int)typeof(Logo3DTextEntity).GetField("vaoHandle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainForm.Document.TextEntity);
             GL.BindVertexArray(vao);
-            GL.GetVertexAttrib(0, (VertexAttribParameter)0x889F /* VERTEX_ATTRIB_ARRAY_BUFFER_BINDING */, out int positions);
-            GL.GetVertexAttrib(1, (VertexAttribParameter)0x889F, out int normals);
+            GL.GetVertexAttrib(0, (VertexAttribParameter)GetPName.VertexAttribArrayBufferBinding, out int positions);
+            GL.GetVertexAttrib(1, (VertexAttribParameter)GetPName.VertexAttribArrayBufferBinding, out int normals);
             return new[] { vao, positions, normals };
         };
         int[] before = this.app.Run(handles);

@@ -26,7 +26,7 @@ public class ResetAndViewTests
     private void ClearIsOneUndoStep(string button, Func<object> read, object edited, object initial, bool confirms = true)
     {
         Assert.Equal(edited, this.app.Run(read));
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         if (confirms)
         {
             Assert.Equal(new[] { "確認" }, this.app.Answering(DialogResult.Cancel, () => this.app.Press(button)));
@@ -117,7 +117,7 @@ public class ResetAndViewTests
         this.app.Drag("translateButton", new Point(0, 0), new Point(100, 50));
         Assert.Equal(Logo3DDocument.INIT_CAMERA_POSITION + new Vector3(-1, 0.5f, 0), this.app.Run(() => Doc.CameraPosition));
         Assert.Contains(GLParam.View, this.app.Hints);
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Drag("zoomButton", new Point(0, 0), new Point(0, 50));
         Assert.Equal(Logo3DDocument.INIT_CAMERA_POSITION.Z + 0.5f, this.app.Run(() => Doc.CameraPosition.Z), 4);
         this.app.Undo();
@@ -131,14 +131,14 @@ public class ResetAndViewTests
         this.app.NewDocument();
         this.app.Drag("rotateButton", new Point(0, 0), new Point(40, 40));
         this.app.Drag("translateButton", new Point(0, 0), new Point(100, 50));
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Answering(DialogResult.OK, () => this.app.Press("resetViewButton"));
         Assert.Equal(Logo3DDocument.INIT_CAMERA_POSITION, this.app.Run(() => Doc.CameraPosition));
         Assert.Equal(Logo3DGeometry.INIT_MODEL_ROTATE_Y, this.app.Run(() => Geo.RotationY));
         this.app.Undo();
         Assert.NotEqual(Logo3DGeometry.INIT_MODEL_ROTATE_Y, this.app.Run(() => Geo.RotationY));
 
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Answering(DialogResult.OK, () => this.app.Press("fitViewButton"));
         Vector3 fitted = this.app.Run(() => Doc.CameraPosition);
         Assert.Equal(this.app.Run(() => this.app.Get<Logo3DGLControl>("glControl").GetCameraPosInFittingView()), fitted);

@@ -1,6 +1,4 @@
-using System;
 using System.Reflection;
-using DevComponents.DotNetBar;
 using OpenTK.Graphics.OpenGL;
 using TorraRa;
 using Xunit;

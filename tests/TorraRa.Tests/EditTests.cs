@@ -10,58 +10,58 @@ using static AppFixture;
 using GLParam = TorraRa.Logo3DGLControl.UpdateGLParam;
 
 /// <summary>
-/// Each editing job of the main window, done on its control as the user does it: the document
+/// Each edit in the main window, done on its control as the user does it: the document
 /// takes the value, the view is asked to redraw, and Undo then Redo restore document and control.
 /// </summary>
 [Collection("App")]
-public class JobTests
+public class EditTests
 {
     private readonly AppFixture app;
 
-    public JobTests(AppFixture app) { this.app = app; }
+    public EditTests(AppFixture app) { this.app = app; }
 
-    private static object[] Job(string control, string property, object value, Func<object> read, object expected, object hint) =>
+    private static object[] Edit(string control, string property, object value, Func<object> read, object expected, object hint) =>
         new object[] { control, property, value, read, expected, hint };
 
-    public static IEnumerable<object[]> ControlJobs => new[]
+    public static IEnumerable<object[]> ControlEdits => new[]
     {
-        Job("textTextBox", "Text", "ABC", () => Doc.TextEntity.Text, "ABC", GLParam.BuildTextPath),
-        Job("fontBoldButtonItem", "Checked", true, () => Doc.TextEntity.TextSetting.FontBold, true, GLParam.BuildTextPath),
-        Job("fontItalicButtonItem", "Checked", true, () => Doc.TextEntity.TextSetting.FontItalic, true, GLParam.BuildTextPath),
-        Job("verticalSwitchButton", "Value", true, () => Doc.TextEntity.IsVertical, true, GLParam.BuildTextPath),
-        Job("characterSpacingDoubleInput", "Value", 0.5, () => Doc.TextEntity.CharacterSpacingOffset, 0.5f, GLParam.BuildTextPath),
-        Job("rowSpacingDoubleInput", "Value", -0.25, () => Doc.TextEntity.RowSpacingOffset, -0.25f, GLParam.BuildTextPath),
-        Job("useBevelSwitchButton", "Value", true, () => Geo.UseBevel, true, GLParam.ChangeGeometry),
-        Job("bevelOffsetSlider", "Value", 40, () => Geo.BevelOffset, 40, GLParam.ChangeGeometry),
-        Job("bevelDistanceIntegerInput", "Value", 30, () => Geo.BevelDistance, 30, GLParam.ChangeGeometry),
-        Job("thicknessSlider", "Value", 60, () => Geo.Thickness, 60, GLParam.ChangeGeometry),
-        Job("boldnessSlider", "Value", 8, () => Geo.Boldness, 8, GLParam.ChangeTextOffset),
-        Job("finenessIntegerInput", "Value", 20, () => Geo.Fineness, 20, GLParam.BuildTextPath),
-        Job("smoothDegreeDoubleInput", "Value", 45.5, () => Geo.SmoothingDegree, 45.5f, GLParam.BuildTextPath),
-        Job("flatShadingSwitchButton", "Value", true, () => Geo.FlatShading, true, GLParam.ChangeGeometry),
-        Job("light0SwitchButton", "Value", false, () => Mat.UseLight0, false, null),
-        Job("light1SwitchButton", "Value", false, () => Mat.UseLight1, false, null),
-        Job("light2SwitchButton", "Value", false, () => Mat.UseLight2, false, null),
-        Job("light3SwitchButton", "Value", false, () => Mat.UseLight3, false, null),
-        Job("light0ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light0.Intensity, Color.Red, null),
-        Job("light1ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light1.Intensity, Color.Red, null),
-        Job("light2ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light2.Intensity, Color.Red, null),
-        Job("light3ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light3.Intensity, Color.Red, null),
-        Job("ambientColorPickerButton", "SelectedColor", Color.Navy, () => Mat.Ambient, Color.Navy, null),
-        Job("diffuseColorPickerButton", "SelectedColor", Color.Gold, () => Mat.Diffuse, Color.Gold, null),
-        Job("specularColorPickerButton", "SelectedColor", Color.White, () => Mat.Specular, Color.White, null),
-        Job("shininessSlider", "Value", 76, () => Mat.Shininess, Logo3DMaterial.GetShininessFrom(76), null),
-        Job("textureScaleDoubleInput", "Value", 2.5, () => Mat.TextureScaling, 2.5f, GLParam.TextureProjection),
-        Job("alphaSlider", "Value", 40, () => Eff.Alpha, 40, null),
-        Job("useShadowSwitchButton", "Value", true, () => Eff.UseShadow, true, null),
-        Job("shadowColorPickerButton", "SelectedColor", Color.Maroon, () => Eff.ShadowColor, Color.Maroon, null),
-        Job("shadowBlurIntegerInput", "Value", 12, () => Eff.ShadowBlurDiameter, 12, null),
-        Job("bgColorPickerButton", "SelectedColor", Color.Teal, () => Doc.BackgroundColor, Color.Teal, GLParam.BackgroundColor),
-        Job("fovyIntegerInput", "Value", 60, () => Doc.VerticalFovyDegree, 60f, GLParam.Fovy),
+        Edit("textTextBox", "Text", "ABC", () => Doc.TextEntity.Text, "ABC", GLParam.BuildTextPath),
+        Edit("fontBoldButtonItem", "Checked", true, () => Doc.TextEntity.TextSetting.FontBold, true, GLParam.BuildTextPath),
+        Edit("fontItalicButtonItem", "Checked", true, () => Doc.TextEntity.TextSetting.FontItalic, true, GLParam.BuildTextPath),
+        Edit("verticalSwitchButton", "Value", true, () => Doc.TextEntity.IsVertical, true, GLParam.BuildTextPath),
+        Edit("characterSpacingDoubleInput", "Value", 0.5, () => Doc.TextEntity.CharacterSpacingOffset, 0.5f, GLParam.BuildTextPath),
+        Edit("rowSpacingDoubleInput", "Value", -0.25, () => Doc.TextEntity.RowSpacingOffset, -0.25f, GLParam.BuildTextPath),
+        Edit("useBevelSwitchButton", "Value", true, () => Geo.UseBevel, true, GLParam.ChangeGeometry),
+        Edit("bevelOffsetSlider", "Value", 40, () => Geo.BevelOffset, 40, GLParam.ChangeGeometry),
+        Edit("bevelDistanceIntegerInput", "Value", 30, () => Geo.BevelDistance, 30, GLParam.ChangeGeometry),
+        Edit("thicknessSlider", "Value", 60, () => Geo.Thickness, 60, GLParam.ChangeGeometry),
+        Edit("boldnessSlider", "Value", 8, () => Geo.Boldness, 8, GLParam.ChangeTextOffset),
+        Edit("finenessIntegerInput", "Value", 20, () => Geo.Fineness, 20, GLParam.BuildTextPath),
+        Edit("smoothDegreeDoubleInput", "Value", 45.5, () => Geo.SmoothingDegree, 45.5f, GLParam.BuildTextPath),
+        Edit("flatShadingSwitchButton", "Value", true, () => Geo.FlatShading, true, GLParam.ChangeGeometry),
+        Edit("light0SwitchButton", "Value", false, () => Mat.UseLight0, false, null),
+        Edit("light1SwitchButton", "Value", false, () => Mat.UseLight1, false, null),
+        Edit("light2SwitchButton", "Value", false, () => Mat.UseLight2, false, null),
+        Edit("light3SwitchButton", "Value", false, () => Mat.UseLight3, false, null),
+        Edit("light0ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light0.Intensity, Color.Red, null),
+        Edit("light1ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light1.Intensity, Color.Red, null),
+        Edit("light2ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light2.Intensity, Color.Red, null),
+        Edit("light3ColorPickerButton", "SelectedColor", Color.Red, () => Mat.Light3.Intensity, Color.Red, null),
+        Edit("ambientColorPickerButton", "SelectedColor", Color.Navy, () => Mat.Ambient, Color.Navy, null),
+        Edit("diffuseColorPickerButton", "SelectedColor", Color.Gold, () => Mat.Diffuse, Color.Gold, null),
+        Edit("specularColorPickerButton", "SelectedColor", Color.White, () => Mat.Specular, Color.White, null),
+        Edit("shininessSlider", "Value", 76, () => Mat.Shininess, Logo3DMaterial.GetShininessFrom(76), null),
+        Edit("textureScaleDoubleInput", "Value", 2.5, () => Mat.TextureScaling, 2.5f, GLParam.TextureProjection),
+        Edit("alphaSlider", "Value", 40, () => Eff.Alpha, 40, null),
+        Edit("useShadowSwitchButton", "Value", true, () => Eff.UseShadow, true, null),
+        Edit("shadowColorPickerButton", "SelectedColor", Color.Maroon, () => Eff.ShadowColor, Color.Maroon, null),
+        Edit("shadowBlurIntegerInput", "Value", 12, () => Eff.ShadowBlurDiameter, 12, null),
+        Edit("bgColorPickerButton", "SelectedColor", Color.Teal, () => Doc.BackgroundColor, Color.Teal, GLParam.BackgroundColor),
+        Edit("fovyIntegerInput", "Value", 60, () => Doc.VerticalFovyDegree, 60f, GLParam.Fovy),
     };
 
     [Theory]
-    [MemberData(nameof(ControlJobs))]
+    [MemberData(nameof(ControlEdits))]
     public void ControlEditIsAppliedRedrawnAndUndoable(string control, string property, object value, Func<object> read, object expected, object hint)
     {
         this.app.NewDocument();
@@ -107,7 +107,7 @@ public class JobTests
         this.app.NewDocument();
         this.app.Click("alignRightButtonItem");
         Assert.Equal(Logo3DTextEntity.HorizontalAlignmentType.Right, this.app.Run(() => Doc.TextEntity.HorizontalAlignment));
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Click("alignJustifyButtonItem");
         Assert.Equal(Logo3DTextEntity.HorizontalAlignmentType.Average, this.app.Run(() => Doc.TextEntity.HorizontalAlignment));
         Assert.False(this.app.Run(() => this.app.Get<DevComponents.DotNetBar.ButtonItem>("alignRightButtonItem").Checked));
@@ -140,7 +140,7 @@ public class JobTests
             PointF before = this.app.Run(() => light().Position);
             Point centre = this.app.Run(() => new Point(area.Width / 2, area.Height / 2));
             this.app.Run(() => AppFixture.Call(area, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, centre.X, centre.Y, 0)));
-            AppFixture.NextStep();
+            AppFixture.WaitPastMergeInterval();
             this.app.Drag("light" + n + "CircleArea", centre, centre + new Size(5, 0));
             Assert.NotEqual(before, this.app.Run(() => light().Position));
 
@@ -152,7 +152,7 @@ public class JobTests
             this.app.Redo();
             this.app.Redo();
             Assert.True(this.app.Run(() => light().IsBackPosition && area.IsBack));
-            AppFixture.NextStep();
+            AppFixture.WaitPastMergeInterval();
         }
     }
 
@@ -168,15 +168,15 @@ public class JobTests
 
         var rotate = this.app.Get<COCircleAreaControl>("textureRotateCircleArea");
         Point centre = this.app.Run(() => new Point(rotate.Width / 2, rotate.Height / 2));
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Drag("textureRotateCircleArea", centre, centre + new Size(0, 10));
         Assert.InRange(this.app.Run(() => Mat.TextureRotationDegree), 80f, 100f);
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Drag("textureTranslationSquareArea", new Point(5, 5), new Point(10, 10));
         Assert.NotEqual(Logo3DMaterial.INIT_TEXTURE_TRANSLATION, this.app.Run(() => Mat.TextureTranslation));
         Assert.Contains(GLParam.TextureProjection, this.app.Hints);
 
-        AppFixture.NextStep();
+        AppFixture.WaitPastMergeInterval();
         this.app.Press("textureClearButton");
         Assert.Null(this.app.Run(() => Mat.TextureImage));
         this.app.Undo();
