@@ -19,7 +19,7 @@ namespace TorraRa
         private int screenWidth = 0;
         private int screenHeight = 0;
 
-        private void ContentControl_MouseDown(object sender, MouseEventArgs e)
+        private void rotateButton_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -45,7 +45,7 @@ namespace TorraRa
             hideCursor();
         }
 
-        private void ContentControl_MouseMove(object sender, MouseEventArgs e)
+        private void rotateButton_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -81,7 +81,7 @@ namespace TorraRa
             Document.UpdateAllViews(null, 1, Logo3DGLControl.UpdateGLParam.ModelRotation);
         }
 
-        private void ContentControl_MouseUp(object sender, MouseEventArgs e)
+        private void rotateButton_MouseUp(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -124,7 +124,7 @@ namespace TorraRa
         // For XY
         private Point? ptXY = null;
 
-        private void ContentControl_MouseDownXY(object sender, MouseEventArgs e)
+        private void translateButton_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -150,7 +150,7 @@ namespace TorraRa
 
         private Vector3 savedCameraPos;
 
-        private void ContentControl_MouseMoveXY(object sender, MouseEventArgs e)
+        private void translateButton_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -180,7 +180,7 @@ namespace TorraRa
             Document.UpdateAllViews(null, 1, Logo3DGLControl.UpdateGLParam.View);
         }
 
-        private void ContentControl_MouseUpXY(object sender, MouseEventArgs e)
+        private void translateButton_MouseUp(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -211,7 +211,7 @@ namespace TorraRa
         // For Z
         private Point? ptZ = null;
 
-        private void ContentControl_MouseDownZ(object sender, MouseEventArgs e)
+        private void zoomButton_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -235,7 +235,7 @@ namespace TorraRa
             hideCursor();
         }
 
-        private void ContentControl_MouseMoveZ(object sender, MouseEventArgs e)
+        private void zoomButton_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
@@ -263,7 +263,7 @@ namespace TorraRa
             Document.UpdateAllViews(null, 1, Logo3DGLControl.UpdateGLParam.View);
         }
 
-        private void ContentControl_MouseUpZ(object sender, MouseEventArgs e)
+        private void zoomButton_MouseUp(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) != MouseButtons.Left)
             {
